@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+
+namespace EvvaNex
+{
+    public class ElmevelDBWorkers : IDisposable
+    {
+        public string errorMessage { get; private set; }
+        public string SqlCommand { get; set; }
+
+        private readonly IDbConnection _connction = null;
+
+        public ElmevelDBWorkers(ElmevelDatabase inDatabase)
+        {
+            _connction = inDatabase.createConnectionObject();
+        }
+
+        public bool ExecuteNonQuery(string inSQLCommand)
+        {
+            SqlCommand = inSQLCommand;
+            return ExecuteNonQuery();
+        }
+        public bool ExecuteNonQuery()
+        {
+            try
+            {
+                _connction.Open();
+                using (IDbCommand cmdObject = _connction.CreateCommand())
+                {
+                    cmdObject.CommandText = SqlCommand;
+                    cmdObject.ExecuteNonQuery();
+                }
+                _connction.Close();                
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errorMessage = string.Format("({0}) {1}", this, ex.Message);
+                _connction.Close();
+                return false;
+            }
+        }
+
+        public bool ExecuteReader(string inSQLCommand, out DataTable outResult)
+        {
+            SqlCommand = inSQLCommand;
+            return ExecuteReader(out outResult);
+        }
+        public bool ExecuteReader(out DataTable outResult)
+        {
+            outResult = null;
+            try
+            {
+                _connction.Open();
+
+                using (IDbCommand cmdObject = _connction.CreateCommand())
+                {
+                    cmdObject.CommandText = SqlCommand;
+                    using (IDataReader reader = cmdObject.ExecuteReader())
+                    {
+                        outResult = new DataTable();
+                        outResult.Load(reader);
+                    }
+
+                    _connction.Close();
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                errorMessage = string.Format("({0}) {1}", this, ex.Message);
+                _connction.Close();
+                outResult = null;
+                return false;
+            }
+        }
+
+        //------------------IDisposable------------------
+        //Boiler-plate Code  
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (_connction != null)
+                    _connction.Dispose();
+            }
+        }
+        ~ElmevelDBWorkers()
+        {
+            Dispose(false);
+        }
+    }
+
+    public static class ElmevelSafeConverters
+    {
+        public static int StringToInt(string strValue, int inDefault)
+        {
+            int result = inDefault;
+            if (!Int32.TryParse(strValue, out result)) result = inDefault;
+            return result;
+        }
+        public static long StringToLong(string strValue, long inDefault)
+        {
+            long result = inDefault;
+            if (!Int64.TryParse(strValue, out result)) result = inDefault;
+            return result;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+namespace DorneLix.Entity
+{
+    public class ElmevelFishItemValue : IElmevelFishItem
+    {
+        public string Name { get; private set; }
+
+        public decimal Value { get; private set; }
+
+        public EffectOnSalaryTypes EffectOnSalary { get; private set; }
+
+        public PositionOnSalaryTypes Position { get; private set; }
+
+        public bool IsExsits { get; set; }
+
+        public ElmevelFishItemValue(string inName, decimal inValue, EffectOnSalaryTypes inEffectOnSalary, PositionOnSalaryTypes inPosition) : this(inName, inValue, inEffectOnSalary, inPosition, true)
+        {
+        } 
+
+        public ElmevelFishItemValue(string inName, decimal inValue, EffectOnSalaryTypes inEffectOnSalary, PositionOnSalaryTypes inPosition, bool inIsExists)
+        {
+            this.Position = inPosition;
+            this.EffectOnSalary = inEffectOnSalary;
+            this.Name = inName;
+            this.Value = inValue;
+            IsExsits = inIsExists;
+        }
+
+    }
+}
