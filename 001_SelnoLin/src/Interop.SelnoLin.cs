@@ -138,6 +138,34 @@ namespace SelnoLin
 				}
 			}
 		}
+		event _DGalsabexAttBEvents_ElmevelLogReadedEventHandler _DGalsabexAttBEvents_Event.ElmevelLogReaded
+		{
+			add { add_ElmevelLogReaded(value); }
+			remove { remove_ElmevelLogReaded(value); }
+		}
+		/// <summary>
+		/// Unadvises every sink still held and releases the connection point; failures are
+		/// swallowed, since this also runs while the control is going away.
+		/// </summary>
+		public void Finalize()
+		{
+			try
+			{
+				lock (this)
+				{
+					if (m_ConnectionPoint == null) return;
+					foreach (_DGalsabexAttBEvents_SinkHelper spTempSinkHelper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(spTempSinkHelper.m_dwCookie);
+					m_aEventSinkHelpers = null;
+					IConnectionPoint pCP = m_ConnectionPoint;
+					m_ConnectionPoint = null;
+					Marshal.ReleaseComObject(pCP);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
 		public void Dispose()
 		{
 			Finalize();
@@ -198,6 +226,21 @@ namespace SelnoLin
 		void ElmevelLogReaded(System.Int32 LCode, System.Int32 LMachineNo, System.Int32 LVerifyMode, System.Int32 LAttType, System.Int32 LYear, System.Int32 LMonth, System.Int32 LDay, System.Int32 LHour, System.Int32 LMinute, System.Int32 LSecond, System.Int32 LRemainingCount);
 	}
 
+	[Guid("F554D9BC-5846-423D-8D14-14706A07E3D4")]
+	[ComImport]
+	[CoClass(typeof(GalsabexAttBClass))]
+	public interface GalsabexAttB : _DGalsabexAttB, _DGalsabexAttBEvents_Event
+	{
+	}
+
+	[ComEventInterface(typeof(_DGalsabexAttBEvents), typeof(_DGalsabexAttBEvents_EventProvider))]
+	[TypeLibType(TypeLibTypeFlags.FHidden)]
+	[ComVisible(false)]
+	public interface _DGalsabexAttBEvents_Event
+	{
+		event _DGalsabexAttBEvents_ElmevelLogReadedEventHandler ElmevelLogReaded;
+	}
+
 	[Guid("BEA8A61C-87AF-44F0-B6E2-07C926297CB6")]
 	[ComImport]
 	[ComSourceInterfaces("SelnoLin._DGalsabexAttBEvents\0\0")]
@@ -234,6 +277,8 @@ namespace SelnoLin
 		[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern System.String ElmevelGetInformation(System.Int32 ParamID);
+
+		public virtual extern event _DGalsabexAttBEvents_ElmevelLogReadedEventHandler ElmevelLogReaded;
 	}
 	[ComVisible(false)]
 	public delegate void _DGalsabexAttBEvents_ElmevelLogReadedEventHandler(System.Int32 LCode, System.Int32 LMachineNo, System.Int32 LVerifyMode, System.Int32 LAttType, System.Int32 LYear, System.Int32 LMonth, System.Int32 LDay, System.Int32 LHour, System.Int32 LMinute, System.Int32 LSecond, System.Int32 LRemainingCount);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace EvvaNex
@@ -7,6 +8,10 @@ namespace EvvaNex
     {
         public string errorMessage { get; private set; }
         public string SqlCommand { get; set; }
+        /// <summary>
+        /// Values for the command's '?' placeholders, in their order.
+        /// </summary>
+        public List<object> parameters { get; } = new List<object>();
 
         private readonly IDbConnection _connction = null;
 
@@ -28,6 +33,7 @@ namespace EvvaNex
                 using (IDbCommand cmdObject = _connction.CreateCommand())
                 {
                     cmdObject.CommandText = SqlCommand;
+                    addParameters(cmdObject);
                     cmdObject.ExecuteNonQuery();
                 }
                 _connction.Close();                
@@ -56,6 +62,7 @@ namespace EvvaNex
                 using (IDbCommand cmdObject = _connction.CreateCommand())
                 {
                     cmdObject.CommandText = SqlCommand;
+                    addParameters(cmdObject);
                     using (IDataReader reader = cmdObject.ExecuteReader())
                     {
                         outResult = new DataTable();
@@ -72,6 +79,16 @@ namespace EvvaNex
                 _connction.Close();
                 outResult = null;
                 return false;
+            }
+        }
+
+        private void addParameters(IDbCommand inCommand)
+        {
+            foreach (object value in parameters)
+            {
+                IDbDataParameter parameter = inCommand.CreateParameter();
+                parameter.Value = value ?? DBNull.Value;
+                inCommand.Parameters.Add(parameter);
             }
         }
 

@@ -19,11 +19,11 @@ namespace LanlaNor.Entities
             // no value is given.
             fileds = new ElmevelEntitiyFields[] 
                 { 
-                    new ElmevelEntitiyFields("mCardNo", ElmevelDatabaseFieldTypes.Integer, 0, 0)
-                    ,new ElmevelEntitiyFields("mEmployeeNo", ElmevelDatabaseFieldTypes.Long, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.Text, 30, "")
-                    ,new ElmevelEntitiyFields("mFamily", ElmevelDatabaseFieldTypes.Text, 30, "-ناشناس-")
-                    ,new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.Text, 50, "")
+                    new ElmevelEntitiyFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mEmployeeNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 30, "")
+                    ,new ElmevelEntitiyFields("mFamily", ElmevelDatabaseFieldTypes.VARCHAR, 30, "-ناشناس-")
+                    ,new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
                 };
         }
 

@@ -33,9 +33,9 @@ namespace LanlaNor.Entities
         public ElmevelFormula()
         {
             ElmevelEntitiyFields[] elmevelEntitiyFieldses = {
-                new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.ElmevelLongCounter, 0, 0),
-                new ElmevelEntitiyFields("mEmployeeID", ElmevelDatabaseFieldTypes.ElmevelLong, 0, 0),
-                new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.ElmevelText, 50, ""),
+                new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
+                new ElmevelEntitiyFields("mEmployeeID", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
 
             // The field array must be assigned before setByName is used, because the base class

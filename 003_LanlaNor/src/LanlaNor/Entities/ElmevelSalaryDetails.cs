@@ -12,11 +12,11 @@ namespace LanlaNor.Entities
         {
             fileds = new ElmevelEntitiyFields[] 
                 { 
-                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.Long, 0, 0)
-                    ,new ElmevelEntitiyFields("mMainID", ElmevelDatabaseFieldTypes.Long, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.Text, 25, "")
-                    ,new ElmevelEntitiyFields("mValue", ElmevelDatabaseFieldTypes.Text, 30, "")
-                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.Integer, 0, 0)
+                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mMainID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 25, "")
+                    ,new ElmevelEntitiyFields("mValue", ElmevelDatabaseFieldTypes.VARCHAR, 30, "")
+                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                 };
         }
     }

@@ -11,10 +11,10 @@ namespace LanlaNor.Entities
         {
             fileds = new ElmevelEntitiyFields[] 
                 { 
-                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.Long, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.Text, 25, "")
-                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.Integer, 0, 0)
-                    ,new ElmevelEntitiyFields("mInfluence", ElmevelDatabaseFieldTypes.Integer, 0, 0)
+                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 25, "")
+                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mInfluence", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                 };
         } 
     }

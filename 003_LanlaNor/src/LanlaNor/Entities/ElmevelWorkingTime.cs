@@ -75,8 +75,8 @@ namespace LanlaNor.Entities
             // Only the counter ID and the date-user text are registered as database fields; the
             // imported values are kept in plain properties.
             ElmevelEntitiyFields[] elmevelEntitiyFieldses = {
-                new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.ElmevelLongCounter, 0, 0),
-                new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.ElmevelText, 50, ""),
+                new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
+                new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
 
             fileds = elmevelEntitiyFieldses;
