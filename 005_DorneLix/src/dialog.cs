@@ -25,6 +25,16 @@ namespace DorneLix
             ElmevelMessageBoxPro.show(inMessage);
         }
 
+        public static ElmevelMessageBoxPro.result show(string inMessage, string inTitle)
+        {
+            return ElmevelMessageBoxPro.show(inMessage, inTitle, ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.NONE);
+        }
+
+        public static ElmevelMessageBoxPro.result show(string inMessage, string inTitle, string inDetail)
+        {
+            return ElmevelMessageBoxPro.show(inMessage, inTitle, inDetail, ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.NONE);
+        }
+
         public static ElmevelMessageBoxPro.result show(string inMessage, string inTitle, ElmevelMessageBoxPro.buttonType inButton, ElmevelMessageBoxPro.iconType inIcon)
         {
             return ElmevelMessageBoxPro.show(inMessage, inTitle, inButton, inIcon);

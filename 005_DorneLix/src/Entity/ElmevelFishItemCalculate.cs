@@ -1,4 +1,6 @@
 using System;
+using EffectOnSalaryTypes = DorneLix.Entity.DorneLixDetail.EffectOnSalaryTypes;
+using PositionOnSalaryTypes = DorneLix.Entity.DorneLixDetail.PositionTypes;
 
 namespace DorneLix.Entity
 {

@@ -1,3 +1,6 @@
+using EffectOnSalaryTypes = DorneLix.Entity.DorneLixDetail.EffectOnSalaryTypes;
+using PositionOnSalaryTypes = DorneLix.Entity.DorneLixDetail.PositionTypes;
+
 namespace DorneLix.Entity
 {
     public class ElmevelFishItemValue : IElmevelFishItem

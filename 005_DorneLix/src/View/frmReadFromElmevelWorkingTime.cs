@@ -57,11 +57,11 @@ namespace DorneLix.View
             BindingList<LanlaNor.Entities.ElmevelWorkingTime> allWorkingTimes;
             // If the file cannot be read, the error is logged and shown, and the form closes
             // before any employee is touched.
-            if (!ElmevelImportExport.ElmevelImprotWorkingTime(OpenThisFile, ElmevelImportExport.ElmevelImportFromTypes.system, out allWorkingTimes))
+            if (!ElmevelImportExport.ElmevelImprotWorkingTime(OpenThisFile, ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out allWorkingTimes))
             {
                 Current.logError(this, "read WT file: " + OpenThisFile, new Exception(ElmevelImportExport.errorMessage));
                 dialog.show("اشکال در خواندن اطلاعات کارکرد", "خواندن اطلاعات کارکرد", ElmevelImportExport.errorMessage,
-                   ElmevelMessageBoxPro.buttonType.Ok, ElmevelMessageBoxPro.iconType.error);
+                   ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.ERROR);
                 this.Close();
                 return;
             }
@@ -79,17 +79,17 @@ namespace DorneLix.View
                 elmevelProgressBar1.value++;
                 lblComment.Text = String.Format("{0} {1}", wt.name, wt.family);
                 this.Refresh();
-                var employee = new LEmployee(wt);
+                var employee = new ElmevelEmployee(wt);
                 // Any existing record is deleted before the add, so each employee is replaced
                 // rather than duplicated. If the add then fails, the old record stays deleted, and
                 // the loop warns and moves on to the next employee.
-                LDaoEmployees.delete(employee);
-                if (!LDaoEmployees.add(employee))
+                ElmevelEmployee.delete(employee, Current.database);
+                if (!ElmevelEmployee.insert(employee, Current.database, Current.dateUser))
                 {
-                    Current.logError(this, "save employee: " + OpenThisFile, new Exception(LDaoEmployees.errorMessage));
+                    Current.logError(this, "save employee: " + OpenThisFile, new Exception(ElmevelEmployee.errorMessage));
                     dialog.show(String.Format("{0}\n{1} {2}", "اشکال در ثبت اطلاعات کارکنان", wt.name, wt.family),
-                       "خواندن اطلاعات کارکرد", LDaoEmployees.errorMessage, ElmevelMessageBoxPro.buttonType.Ok,
-                       ElmevelMessageBoxPro.iconType.warrning);
+                       "خواندن اطلاعات کارکرد", ElmevelEmployee.errorMessage, ElmevelMessageBoxPro.buttonType.OK,
+                       ElmevelMessageBoxPro.iconType.WARNING);
                 }
             }
             // Refreshed after every employee is stored and before the salary pass, which relies on
@@ -116,14 +116,14 @@ namespace DorneLix.View
                     Current.logError(this, "save salary: " + OpenThisFile, new Exception(LanlaNorLocal.errorMessage));
                     dialog.show(String.Format("{0}\n{1} {2}\n{3} {4}", "اشکال در ثبت اطلاعات کارکنان", wt.name, wt.family,
                        catalyzer.getPersianMonthName(wt.month), wt.year), "خواندن اطلاعات کارکرد",
-                       LanlaNorLocal.errorMessage, ElmevelMessageBoxPro.buttonType.Ok, ElmevelMessageBoxPro.iconType.warrning);
+                       LanlaNorLocal.errorMessage, ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.WARNING);
                 }
             }
             elmevelProgressBar1.value = elmevelProgressBar1.maximum;
             lblComment.Text = "";
             this.Refresh();
             System.Threading.Thread.Sleep(800);
-            dialog.show(String.Format("اطلاعات کارکرد با موفقیت ثبت شد", allWorkingTimes.Count), "خواندن اطلاعات کارکرد", ElmevelMessageBoxPro.buttonType.Ok, ElmevelMessageBoxPro.iconType.information);
+            dialog.show(String.Format("اطلاعات کارکرد با موفقیت ثبت شد", allWorkingTimes.Count), "خواندن اطلاعات کارکرد", ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.INFORMATION);
             // OK is set even when single rows produced warnings. Only a failed file read or a
             // cancelled dialog ends without it.
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
