@@ -154,8 +154,19 @@ namespace EvvaNex
             Dispose(false);
         }
 
+        /// <summary>
+        /// Inserts one row from the fields' values; a counter field is left to the database.
+        /// </summary>
         public void insert(ElmevelEntitiyFields[] inSalary)
         {
+            _parameters.Clear();
+            foreach (ElmevelEntitiyFields item in inSalary)
+            {
+                if (item.type == ElmevelDatabaseFieldTypes.AUTOINCREMENT) continue;
+                if (item.isQuotationNeed) fieldsAdd(item.name, Convert.ToString(item.value));
+                else addParameters(item.name, Convert.ToString(item.value, System.Globalization.CultureInfo.InvariantCulture));
+            }
+            insert();
         }
     }
 }

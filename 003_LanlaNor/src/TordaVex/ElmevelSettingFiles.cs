@@ -53,7 +53,7 @@ namespace TordaVex
                             continue;
                         }
 
-                        string[] strArray = AllText.Split('=');
+                        string[] strArray = AllText.Split(new[] { '=' }, 2);
                         if (strArray.Length > 1)
                         {
                             elmevelSettingFileItems1.items.Add(strArray[0], strArray[1]);

@@ -197,9 +197,7 @@ namespace LanlaNor.Entities
 
         public int cardNo
         {
-            // A non-numeric card number reads as 1, not -1 like the other numeric getters, so a
-            // bad value can match a real card 1.
-            get { return ElmevelSafeConverters.StringToInt(getByName("mCardNo").value.ToString(), 1); }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mCardNo").value.ToString(), -1); }
             set { setByName("mCardNo", value); }
         } 
         #endregion

@@ -3,8 +3,8 @@ namespace LanlaNor.Entities
     using EvvaNex;
 
     /// <summary>
-    /// One computed line of a salary, linked to its header through mMainID; the value is stored as
-    /// text of up to 30 characters, and position sets its order within the header.
+    /// One computed line of a salary in LtbdorneLixDetail, linked to its header through mMainID;
+    /// the effect says whether it adds to or subtracts from the pay, and position groups it.
     /// </summary>
     public class ElmevelSalaryDetails : ElmevelDatabaseEntitiesClass
     {
@@ -12,10 +12,11 @@ namespace LanlaNor.Entities
         {
             fileds = new ElmevelEntitiyFields[] 
                 { 
-                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0)
                     ,new ElmevelEntitiyFields("mMainID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 25, "")
-                    ,new ElmevelEntitiyFields("mValue", ElmevelDatabaseFieldTypes.VARCHAR, 30, "")
+                    ,new ElmevelEntitiyFields("mItemName", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
+                    ,new ElmevelEntitiyFields("mItemValue", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntitiyFields("mEffectOnSalary", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                     ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                 };
         }

@@ -31,51 +31,44 @@ namespace LanlaNor.Entities
         }
 
         /// <summary>
-        /// The backing fields below are set only through their properties; none of them is listed
-        /// in the field array the constructor gives the DAO.
-        /// </summary>
-        private long _ID;
-        private long _employeeNo;
-        private Int32 _cardNo;
-        private String _name;
-        private String _family;
-        private Int32 _year;
-        private Int32 _month;
-        private Int32 _monthWorkingDays;
-        private Int32 _monthPresentDays;
-        private TimeSpan _monthDuration;
-        private TimeSpan _workingDuration;
-        private TimeSpan _nightWorking;
-        private TimeSpan _overBefore;
-        private TimeSpan _overHoliday;
-        private TimeSpan _overMission;
-        private TimeSpan _overtime;
-        private TimeSpan _overForbidden;
-        private TimeSpan _totalOverTime;
-        private TimeSpan _late;
-        private TimeSpan _earlyGo;
-        private TimeSpan _deduction;
-        private TimeSpan _lateAllowed;
-        private TimeSpan _totalDeduction;
-        private Int32 _absenceDays;
-        private TimeSpan _missionHours;
-        private Int32 _missionDays;
-        private Int32 _vacationBedoneHoghoghDays;
-        private Int32 _vacationEstehghaghiDays;
-        private Int32 _vacationEstelajiDays;
-        private TimeSpan _vacationHours;
-        private Int32 _vacationSayerDays;
-        private Int32 _vacationTashvighiDays;
-
-        /// <summary>
         /// default constructor
         /// </summary>
         public ElmevelWorkingTime()
         {
-            // Only the counter ID and the date-user text are registered as database fields; the
-            // imported values are kept in plain properties.
+            // Every value is a column: the properties read and write these fields.
             ElmevelEntitiyFields[] elmevelEntitiyFieldses = {
                 new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
+                new ElmevelEntitiyFields("mEmployeeNo", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 30, ""),
+                new ElmevelEntitiyFields("mFamily", ElmevelDatabaseFieldTypes.VARCHAR, 30, ""),
+                new ElmevelEntitiyFields("mYear", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mMonth", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mMonthWorkingDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mMonthPresentDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mMonthDuration", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mWorkingDuration", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mNightWorking", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mOverBefore", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mOverHoliday", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mOverMission", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mOvertime", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mOverForbidden", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mTotalOverTime", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mLate", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mEarlyGo", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mDeduction", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mLateAllowed", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mTotalDeduction", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mAbsenceDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mMissionHours", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mMissionDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mVacationBedoneHoghoghDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mVacationEstehghaghiDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mVacationEstelajiDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mVacationHours", ElmevelDatabaseFieldTypes.VARCHAR, 30, TimeSpan.Zero),
+                new ElmevelEntitiyFields("mVacationSayerDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntitiyFields("mVacationTashvighiDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
                 new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
 
@@ -94,8 +87,8 @@ namespace LanlaNor.Entities
             for (Int32 i = 0; i < inParams.Length ; i++)
             {
                 // Column names are matched exactly and case-sensitively, and unknown headers are
-                // ignored. A property whose column is missing keeps its default: 0, null or
-                // TimeSpan.Zero.
+                // ignored. A property whose column is missing keeps its default: 0, an empty
+                // text or TimeSpan.Zero.
                 switch (inParams[i])
                 {
                     case "employeeNo":
@@ -206,8 +199,8 @@ namespace LanlaNor.Entities
         /// </summary>
         public long ID
         {
-            get { return _ID; }
-            set { _ID = value; }
+            get { return ElmevelSafeConverters.StringToLong(getByName("mID").value.ToString(), -1); }
+            set { setByName("mID", value); }
         }
 
         /// <summary>
@@ -216,8 +209,8 @@ namespace LanlaNor.Entities
         /// <value>an Int64 number</value>
         public long employeeNo
         {
-            get { return _employeeNo; }
-            set { _employeeNo = value; }
+            get { return ElmevelSafeConverters.StringToLong(getByName("mEmployeeNo").value.ToString(), -1); }
+            set { setByName("mEmployeeNo", value); }
         }
 
         /// <summary>
@@ -226,8 +219,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 cardNo
         {
-            get { return _cardNo; }
-            set { _cardNo = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mCardNo").value.ToString(), -1); }
+            set { setByName("mCardNo", value); }
         }
 
         /// <summary>
@@ -236,8 +229,8 @@ namespace LanlaNor.Entities
         /// <value>an string</value>
         public String name
         {
-            get { return _name; }
-            set { _name = value; }
+            get { return getByName("mName").value.ToString(); }
+            set { setByName("mName", value); }
         }
 
         /// <summary>
@@ -246,8 +239,8 @@ namespace LanlaNor.Entities
         /// <value>an string</value>
         public String family
         {
-            get { return _family; }
-            set { _family = value; }
+            get { return getByName("mFamily").value.ToString(); }
+            set { setByName("mFamily", value); }
         }
 
         /// <summary>
@@ -256,8 +249,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 year
         {
-            get { return _year; }
-            set { _year = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mYear").value.ToString(), -1); }
+            set { setByName("mYear", value); }
         }
 
         /// <summary>
@@ -266,8 +259,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 month
         {
-            get { return _month; }
-            set { _month = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mMonth").value.ToString(), -1); }
+            set { setByName("mMonth", value); }
         }
 
         /// <summary>
@@ -276,8 +269,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 monthWorkingDays
         {
-            get { return _monthWorkingDays; }
-            set { _monthWorkingDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mMonthWorkingDays").value.ToString(), -1); }
+            set { setByName("mMonthWorkingDays", value); }
         }
 
         /// <summary>
@@ -286,8 +279,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 monthPresentDays
         {
-            get { return _monthPresentDays; }
-            set { _monthPresentDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mMonthPresentDays").value.ToString(), -1); }
+            set { setByName("mMonthPresentDays", value); }
         }
 
         /// <summary>
@@ -296,8 +289,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan monthDuration
         {
-            get { return _monthDuration; }
-            set { _monthDuration = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mMonthDuration").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mMonthDuration", value); }
         }
 
         /// <summary>
@@ -306,8 +299,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan workingDuration
         {
-            get { return _workingDuration; }
-            set { _workingDuration = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mWorkingDuration").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mWorkingDuration", value); }
         }
 
         /// <summary>
@@ -316,8 +309,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan nightWorking
         {
-            get { return _nightWorking; }
-            set { _nightWorking = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mNightWorking").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mNightWorking", value); }
         }
 
         /// <summary>
@@ -326,8 +319,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan overBefore
         {
-            get { return _overBefore; }
-            set { _overBefore = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mOverBefore").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mOverBefore", value); }
         }
 
         /// <summary>
@@ -336,8 +329,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan overHoliday
         {
-            get { return _overHoliday; }
-            set { _overHoliday = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mOverHoliday").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mOverHoliday", value); }
         }
 
         /// <summary>
@@ -346,8 +339,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan overMission
         {
-            get { return _overMission; }
-            set { _overMission = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mOverMission").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mOverMission", value); }
         }
 
         /// <summary>
@@ -356,8 +349,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan overtime
         {
-            get { return _overtime; }
-            set { _overtime = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mOvertime").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mOvertime", value); }
         }
 
         /// <summary>
@@ -366,8 +359,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan overForbidden
         {
-            get { return _overForbidden; }
-            set { _overForbidden = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mOverForbidden").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mOverForbidden", value); }
         }
 
         /// <summary>
@@ -376,8 +369,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan totalOverTime
         {
-            get { return _totalOverTime; }
-            set { _totalOverTime = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mTotalOverTime").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mTotalOverTime", value); }
         }
 
         /// <summary>
@@ -386,8 +379,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan late
         {
-            get { return _late; }
-            set { _late = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mLate").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mLate", value); }
         }
 
         /// <summary>
@@ -396,8 +389,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan earlyGo
         {
-            get { return _earlyGo; }
-            set { _earlyGo = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mEarlyGo").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mEarlyGo", value); }
         }
 
         /// <summary>
@@ -406,8 +399,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan deduction
         {
-            get { return _deduction; }
-            set { _deduction = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mDeduction").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mDeduction", value); }
         }
 
         /// <summary>
@@ -416,8 +409,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan lateAllowed
         {
-            get { return _lateAllowed; }
-            set { _lateAllowed = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mLateAllowed").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mLateAllowed", value); }
         }
 
         /// <summary>
@@ -426,8 +419,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan totalDeduction
         {
-            get { return _totalDeduction; }
-            set { _totalDeduction = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mTotalDeduction").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mTotalDeduction", value); }
         }
 
         /// <summary>
@@ -436,8 +429,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 absenceDays
         {
-            get { return _absenceDays; }
-            set { _absenceDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mAbsenceDays").value.ToString(), -1); }
+            set { setByName("mAbsenceDays", value); }
         }
 
         /// <summary>
@@ -446,8 +439,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan missionHours
         {
-            get { return _missionHours; }
-            set { _missionHours = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mMissionHours").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mMissionHours", value); }
         }
 
         /// <summary>
@@ -456,8 +449,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 missionDays
         {
-            get { return _missionDays; }
-            set { _missionDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mMissionDays").value.ToString(), -1); }
+            set { setByName("mMissionDays", value); }
         }
 
         /// <summary>
@@ -466,8 +459,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 vacationBedoneHoghoghDays
         {
-            get { return _vacationBedoneHoghoghDays; }
-            set { _vacationBedoneHoghoghDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mVacationBedoneHoghoghDays").value.ToString(), -1); }
+            set { setByName("mVacationBedoneHoghoghDays", value); }
         }
 
         /// <summary>
@@ -476,8 +469,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 vacationEstehghaghiDays
         {
-            get { return _vacationEstehghaghiDays; }
-            set { _vacationEstehghaghiDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mVacationEstehghaghiDays").value.ToString(), -1); }
+            set { setByName("mVacationEstehghaghiDays", value); }
         }
 
         /// <summary>
@@ -486,8 +479,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 vacationEstelajiDays
         {
-            get { return _vacationEstelajiDays; }
-            set { _vacationEstelajiDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mVacationEstelajiDays").value.ToString(), -1); }
+            set { setByName("mVacationEstelajiDays", value); }
         }
 
         /// <summary>
@@ -496,8 +489,8 @@ namespace LanlaNor.Entities
         /// <value>a TimeSpan object</value>
         public TimeSpan vacationHours
         {
-            get { return _vacationHours; }
-            set { _vacationHours = value; }
+            get { return ElmevelConvertor.safeToTime(getByName("mVacationHours").value.ToString(), TimeSpan.Zero); }
+            set { setByName("mVacationHours", value); }
         }
 
         /// <summary>
@@ -506,8 +499,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 vacationSayerDays
         {
-            get { return _vacationSayerDays; }
-            set { _vacationSayerDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mVacationSayerDays").value.ToString(), -1); }
+            set { setByName("mVacationSayerDays", value); }
         }
 
         /// <summary>
@@ -516,8 +509,8 @@ namespace LanlaNor.Entities
         /// <value>an Int32 number</value>
         public Int32 vacationTashvighiDays
         {
-            get { return _vacationTashvighiDays; }
-            set { _vacationTashvighiDays = value; }
+            get { return ElmevelSafeConverters.StringToInt(getByName("mVacationTashvighiDays").value.ToString(), -1); }
+            set { setByName("mVacationTashvighiDays", value); }
         }
 
         /// <summary>
@@ -551,8 +544,6 @@ namespace LanlaNor.Entities
                     foreach (DataRow dataRow in dataTable.Rows)
                     {
                         ElmevelWorkingTime elmevelWorkingTime = new ElmevelWorkingTime();
-                        // Only the columns known to the base class's field array are filled from
-                        // the row.
                         elmevelWorkingTime.fillFromDataRow(dataRow);
                         outList.Add(elmevelWorkingTime);
                     }

@@ -38,10 +38,20 @@ namespace LanlaNor.Model
         /// </summary>
         public static bool insert(ElmevelSalaryMain inSalary)
         {
+            DataTable lDataTable;
             if (!_mainDAO.insert(inSalary))
                 errorMessage = String.Format("({0}){1}", CLASS_NAME, _mainDAO.errorMessage);
             else
+            {
                 errorMessage = "";
+                // The database numbers the header; its mID then links the lines to it.
+                if (_mainDAO.select("", "mID DESC", out lDataTable) && lDataTable.Rows.Count > 0)
+                {
+                    inSalary.setByName("mID", lDataTable.Rows[0]["mID"]);
+                    foreach (ElmevelSalaryDetails item in inSalary.detail)
+                        item.setByName("mMainID", inSalary.identifier.value);
+                }
+            }
 
             foreach (ElmevelSalaryDetails item in inSalary.detail)
             {
@@ -109,7 +119,7 @@ namespace LanlaNor.Model
         }
 
         /// <summary>
-        /// Fills header rows only; the detail list of each header is not loaded here.
+        /// Fills the headers, each with its detail lines.
         /// </summary>
         public static bool select(string inWHERE, string inORDER, out List<ElmevelSalaryMain> outList)
         {
@@ -130,6 +140,18 @@ namespace LanlaNor.Model
             {
                 lMain = new ElmevelSalaryMain();
                 lMain.fillFromDataRow(dr);
+                DataTable lDetails;
+                if (!_detailDAO.select(String.Format("mMainID={0}", lMain.identifier.ToLong(0)), "mID", out lDetails))
+                {
+                    errorMessage = String.Format("({0}){1}", CLASS_NAME, _detailDAO.errorMessage);
+                    return false;
+                }
+                foreach (DataRow detailRow in lDetails.Rows)
+                {
+                    ElmevelSalaryDetails item = new ElmevelSalaryDetails();
+                    item.fillFromDataRow(detailRow);
+                    lMain.detail.Add(item);
+                }
                 outList.Add(lMain);
             }
 
