@@ -68,7 +68,7 @@ namespace EvvaNex
 
         public ElmevelCheckResults check()
         {
-            if (!File.Exists(_dbName)) return ElmevelCheckResults.NotExist;
+            if (!File.Exists(String.Format(@"{0}\{1}", _dbAddress, _dbName))) return ElmevelCheckResults.NotExist;
             else return ElmevelCheckResults.OK;
         }
 
