@@ -1,5 +1,6 @@
 using System.Data;
 using System.IO;
+using System.Linq;
 using EvvaNex;
 using LanlaNor.Entities;
 using Xunit;
@@ -29,15 +30,60 @@ namespace DorneLix.Tests
                 Assert.Equal(0, rows.Rows.Count);
             }
         }
-    }
 
-    static class TestDatabase
-    {
-        public static ElmevelDatabase Create()
+        [Fact]
+        public void ParameterRowsThroughTheTableWorker()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "dornelix-tests", Path.GetRandomFileName());
-            Directory.CreateDirectory(dir);
-            return new ElmevelDatabase("ElmevelDatabase.mdb", dir, ElmevelDatabaseTypes.ASCCESS);
+            var db = TestDatabase.Create();
+            using (var dao = new ElmevelDAO("LtblEmployees", db))
+                dao.createTable(new ElmevelEmployee());
+            using (var worker = new ElmevelTableWorkers("LtblEmployees", db))
+            {
+                worker.insert(new ElmevelEmployee { cardNo = 3, employeeNo = 30, name = "Ali", family = "Amini" }.fileds);
+                Assert.Null(worker.errorMessage);
+                worker.fieldsClear(null, null);
+                worker.fieldsAdd("mCardNo", 4L);
+                worker.fieldsAdd("mEmployeeNo", 40L);
+                worker.fieldsAdd("mName", "Sara");
+                worker.fieldsAdd("mFamily", "Karimi");
+                worker.fieldsAdd("mDateUser", "");
+                Assert.True(worker.insert(), worker.errorMessage);
+                worker.fieldsClear(null, null);
+                worker.fieldsAdd("mName", "Mina");
+                Assert.True(worker.edit("mCardNo=4"), worker.errorMessage);
+                DataTable rows;
+                Assert.True(worker.select("", "mCardNo", out rows), worker.errorMessage);
+                Assert.Equal(new[] { "Ali", "Mina" }, new[] { rows.Rows[0]["mName"], rows.Rows[1]["mName"] });
+                Assert.True(worker.delete("mCardNo=3"), worker.errorMessage);
+                worker.select("", "", out rows);
+                Assert.Equal(1, rows.Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void CheckBackupListAndRestore()
+        {
+            var db = TestDatabase.Create();
+            Assert.Equal(ElmevelCheckResults.NotExist, db.check());
+            if (Directory.Exists("back")) Directory.Delete("back", true);
+            using (var dao = new ElmevelDAO("LtblEmployees", db))
+            {
+                dao.createTable(new ElmevelEmployee());
+                Assert.Equal(ElmevelCheckResults.OK, db.check());
+                dao.insert(new ElmevelEmployee { cardNo = 1 });
+                Assert.True(db.backup("test-1"), ElmevelDatabase.errorMessage);
+                dao.insert(new ElmevelEmployee { cardNo = 2 });
+                Assert.True(db.backup("test-2"), ElmevelDatabase.errorMessage);
+                File.WriteAllText(Path.Combine("back", "other.txt"), "");
+
+                var list = db.backupFilesList();
+                Assert.Equal(new[] { "test-2.LBk", "test-1.LBk" }, list.Select(Path.GetFileName));
+                Assert.True(db.restore(list[1]), ElmevelDatabase.errorMessage);
+                DataTable rows;
+                dao.select("", "", out rows);
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.False(db.restore(Path.Combine("back", "missing.LBk")));
+            }
         }
     }
 }

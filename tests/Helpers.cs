@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BrireLor;
+using DorneLix.Core;
+using EvvaNex;
+using Xunit;
+
+// Forms and the program's static state are shared: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DorneLix.Tests
+{
+    static class TestDatabase
+    {
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dornelix-tests", Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static EvvaNex.ElmevelDatabase Create()
+        {
+            return new EvvaNex.ElmevelDatabase("ElmevelDatabase.mdb", NewFolder(), ElmevelDatabaseTypes.ASCCESS);
+        }
+
+        /// <summary>
+        /// The program as Main leaves it after a valid activation and a login, on a new database.
+        /// </summary>
+        public static void StartProgram()
+        {
+            catalyzer.Check = true;
+            Current.database = Create();
+            Current.userName = "tester";
+            Core.ElmevelDatabase.alterDatabase();
+            ElmevelEmpolyeeManager.refresh();
+        }
+    }
+
+    /// <summary>
+    /// Answers each message box that opens while it lives, as a person would, and keeps its text.
+    /// </summary>
+    sealed class MessageAnswerer : IDisposable
+    {
+        public readonly List<string> messages = new List<string>();
+        private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private readonly Timer _timer = new Timer { Interval = 50 };
+
+        public MessageAnswerer() : this(dialog => dialog.Button1.PerformClick())
+        {
+        }
+
+        public MessageAnswerer(Action<frmElmevelMessageDialog> inAnswer)
+        {
+            _timer.Tick += (sender, e) =>
+            {
+                foreach (frmElmevelMessageDialog dialog in Application.OpenForms.OfType<frmElmevelMessageDialog>().Where(f => f.Visible).ToList())
+                    if (_seen.Add(dialog))
+                    {
+                        messages.Add(dialog.lblMainMessage.Text);
+                        inAnswer(dialog);
+                    }
+            };
+            _timer.Start();
+        }
+
+        public void Dispose()
+        {
+            _timer.Dispose();
+        }
+    }
+
+    static class Ui
+    {
+        public static T Find<T>(Control inParent, string inName) where T : Control
+        {
+            return (T)inParent.Controls.Find(inName, true).Single();
+        }
+
+        public static void Click(Control inParent, string inText)
+        {
+            Control button = All(inParent).OfType<ButtonBase>().First(b => b.Text == inText);
+            ((Button)button).PerformClick();
+            Application.DoEvents();
+        }
+
+        public static IEnumerable<Control> All(Control inParent)
+        {
+            foreach (Control child in inParent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child)) yield return grandChild;
+            }
+        }
+
+        /// <summary>
+        /// Raises a protected On... method, as the window system would.
+        /// </summary>
+        public static void Raise(Control inControl, string inMethod, EventArgs inArgs)
+        {
+            typeof(Control).GetMethod(inMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inControl, new object[] { inArgs });
+        }
+    }
+}
