@@ -83,8 +83,7 @@ namespace DorneLix.Tests
 
         public static void Click(Control inParent, string inText)
         {
-            Control button = All(inParent).OfType<ButtonBase>().First(b => b.Text == inText);
-            ((Button)button).PerformClick();
+            Raise(All(inParent).OfType<ButtonBase>().First(b => b.Text == inText), "OnClick", EventArgs.Empty);
             Application.DoEvents();
         }
 
