@@ -80,7 +80,7 @@ namespace DorneLix.Tests
         public void MessageBoxShowsItsDetailAndIcon()
         {
             bool detailShown = false, iconShown = false;
-            using (new MessageAnswerer(dialog =>
+            using (new WhenShown<frmElmevelMessageDialog>(dialog =>
             {
                 Ui.Raise(dialog.pnlDetail, "OnClick", EventArgs.Empty);
                 detailShown = dialog.lblDetail.Text == "the detail";
@@ -97,14 +97,14 @@ namespace DorneLix.Tests
         {
             Func<Action<frmElmevelMessageDialog>, ElmevelMessageBoxPro.result> answer = inAnswer =>
             {
-                using (new MessageAnswerer(inAnswer))
+                using (new WhenShown<frmElmevelMessageDialog>(inAnswer))
                     return ElmevelMessageBoxPro.show("message", "title", null, "one", "two", "three", ElmevelMessageBoxPro.iconType.NONE);
             };
             Assert.Equal(ElmevelMessageBoxPro.result.BUTTON1, answer(dialog => dialog.Button1.PerformClick()));
             Assert.Equal(ElmevelMessageBoxPro.result.BUTTON2, answer(dialog => dialog.Button2.PerformClick()));
             Assert.Equal(ElmevelMessageBoxPro.result.BUTTON3, answer(dialog => dialog.Button3.PerformClick()));
             Assert.Equal(ElmevelMessageBoxPro.result.CANCEL, answer(dialog => Ui.Raise(dialog, "OnKeyPress", new KeyPressEventArgs((char)27))));
-            using (new MessageAnswerer())
+            using (Messages.Answer())
                 Assert.Equal(ElmevelMessageBoxPro.result.NONE, ElmevelMessageBoxPro.show("closed"));
         }
     }

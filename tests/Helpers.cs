@@ -42,28 +42,23 @@ namespace DorneLix.Tests
     }
 
     /// <summary>
-    /// Answers each message box that opens while it lives, as a person would, and keeps its text.
+    /// While it lives, hands each form of type T that opens to inAct once, as a person would
+    /// answer it.
     /// </summary>
-    sealed class MessageAnswerer : IDisposable
+    sealed class WhenShown<T> : IDisposable where T : Form
     {
-        public readonly List<string> messages = new List<string>();
-        private readonly HashSet<Form> _seen = new HashSet<Form>();
+        public readonly List<T> shown = new List<T>();
         private readonly Timer _timer = new Timer { Interval = 50 };
 
-        public MessageAnswerer() : this(dialog => dialog.Button1.PerformClick())
-        {
-        }
-
-        public MessageAnswerer(Action<frmElmevelMessageDialog> inAnswer)
+        public WhenShown(Action<T> inAct)
         {
             _timer.Tick += (sender, e) =>
             {
-                foreach (frmElmevelMessageDialog dialog in Application.OpenForms.OfType<frmElmevelMessageDialog>().Where(f => f.Visible).ToList())
-                    if (_seen.Add(dialog))
-                    {
-                        messages.Add(dialog.lblMainMessage.Text);
-                        inAnswer(dialog);
-                    }
+                foreach (T form in Application.OpenForms.OfType<T>().Where(f => f.Visible && !shown.Contains(f)).ToList())
+                {
+                    shown.Add(form);
+                    inAct(form);
+                }
             };
             _timer.Start();
         }
@@ -71,6 +66,22 @@ namespace DorneLix.Tests
         public void Dispose()
         {
             _timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Answers each message box with its first button and keeps its text.
+    /// </summary>
+    static class Messages
+    {
+        public static WhenShown<frmElmevelMessageDialog> Answer()
+        {
+            return new WhenShown<frmElmevelMessageDialog>(dialog => dialog.Button1.PerformClick());
+        }
+
+        public static string[] texts(this WhenShown<frmElmevelMessageDialog> inAnswerer)
+        {
+            return inAnswerer.shown.Select(dialog => dialog.lblMainMessage.Text).ToArray();
         }
     }
 

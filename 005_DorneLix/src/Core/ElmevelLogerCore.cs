@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 
 namespace DorneLix.Core
 {
@@ -10,7 +9,7 @@ namespace DorneLix.Core
     /// </summary>
     public static class ElmevelLogerCore
     {
-        private static readonly string _fileName = Path.Combine(Application.StartupPath, "DorneLix.log");
+        private static readonly string _fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DorneLix.log");
 
         public static void Start()
         {

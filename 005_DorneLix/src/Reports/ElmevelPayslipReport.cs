@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Windows.Forms;
 using DorneLix.Entity;
 using DorneLix.Model;
 using Microsoft.Reporting.WinForms;
@@ -31,7 +30,7 @@ namespace DorneLix.Reports
                     throw new Exception(LDaoSalaryDetail.errorMessage);
                 details.AddRange(lines);
             }
-            inReport.ReportPath = Path.Combine(Application.StartupPath, "Reports", "Payslip.rdlc");
+            inReport.ReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "Payslip.rdlc");
             inReport.DataSources.Clear();
             inReport.DataSources.Add(new ReportDataSource("DorneLixMain", mains));
             inReport.DataSources.Add(new ReportDataSource("DorneLixDetail", details));
