@@ -18,16 +18,16 @@ namespace BrireLor
         {
             this.Size = new Size(278, 71);
             grpTitle.Dock = DockStyle.Fill;
-            txtItemName.SetBounds(8, 20, 150, 24);
+            this.Controls.Add(grpTitle);
+            txtItemName.SetBounds(8, 20, 140, 24);
             txtItemName.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             chkTax.Text = "مالیات";
-            chkTax.SetBounds(166, 20, 52, 24);
+            chkTax.SetBounds(152, 20, 64, 24);
             chkTax.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             chkInsurance.Text = "بیمه";
-            chkInsurance.SetBounds(222, 20, 50, 24);
+            chkInsurance.SetBounds(218, 20, 54, 24);
             chkInsurance.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             grpTitle.Controls.AddRange(new Control[] { txtItemName, chkTax, chkInsurance });
-            this.Controls.Add(grpTitle);
         }
 
         [Category("ElmevelProperties")]
