@@ -31,7 +31,7 @@ namespace DorneLix.Core
             DataTable table;
             using (ElmevelDAO dao = new ElmevelDAO("LtblEmployees", Current.database))
             {
-                if (!dao.select("", "", out table) && !dao.createTable(new ElmevelEmployee()))
+                if (!dao.select("1=0", "", out table) && !dao.createTable(new ElmevelEmployee()))
                     Current.logError(typeof(ElmevelDatabase), "create LtblEmployees", new Exception(dao.errorMessage));
             }
             foreach (string create in _tables)

@@ -45,7 +45,7 @@ namespace LanlaNor.Model
             {
                 errorMessage = "";
                 // The database numbers the header; its mID then links the lines to it.
-                if (_mainDAO.select("", "mID DESC", out lDataTable) && lDataTable.Rows.Count > 0)
+                if (_mainDAO.select("mID=(SELECT MAX(mID) FROM LtbdorneLixMain)", "", out lDataTable) && lDataTable.Rows.Count > 0)
                 {
                     inSalary.setByName("mID", lDataTable.Rows[0]["mID"]);
                     foreach (ElmevelSalaryDetails item in inSalary.detail)
