@@ -41,8 +41,10 @@ namespace DorneLix.Tests
         public void ReadWorkingTimesAreSavedWithTheirEmployeesAndEditedOnTheNextSave()
         {
             var db = createTables();
-            var file = read(writeFile(header, "101\t1\tAli\tRezaei\t1403\t7\t10:00\t01:30\t1", "102\t2\tSara\tKarimi\t1403\t7\t04:00\t00:00\t0"));
+            var file = read(writeFile(header, "101\t1\tAli\tRezaei\t1403\t7\t10:00\t01:30\t1", "102\t2\tSara\tKarimi\t1403\t7\t04:00\t00:00\t0", "101\t1\tAli\tRezaei\t1403\t8\t00:00\t00:00\t0"));
+            ElmevelEmployee.errorMessage = null;
             Assert.True(ElmevelManager.saveReadedWorkingTime(file, db, "1403/08/01 tester"));
+            Assert.Null(ElmevelEmployee.errorMessage);
             file[0].overtime = TimeSpan.FromHours(12);
             Assert.True(ElmevelManager.saveReadedWorkingTime(file, db, "1403/08/02 tester"));
 
@@ -63,7 +65,7 @@ namespace DorneLix.Tests
         public void ImportMatchesCellsByHeaderAndFailsOnAShortRowOrAMissingFile()
         {
             var list = read(writeFile("cardNo\tunknown\tname\tyear\tlate", "5\tx\tReza\tsoon\tnot a time"));
-            Assert.Equal(new object[] { 5, "Reza", "", 1300, 0, TimeSpan.MinValue, TimeSpan.Zero },
+            Assert.Equal(new object[] { 5, "Reza", "", 1300, 0, TimeSpan.Zero, TimeSpan.Zero },
                 new object[] { list[0].cardNo, list[0].name, list[0].family, list[0].year, list[0].month, list[0].late, list[0].overtime });
 
             BindingList<ElmevelWorkingTime> none;
@@ -79,6 +81,7 @@ namespace DorneLix.Tests
             var db = createTables();
             var employee = new ElmevelEmployee { cardNo = 9, name = "Ali" };
             Assert.True(ElmevelEmployee.insert(employee, db, "now"), ElmevelEmployee.errorMessage);
+            Assert.Equal(9L, employee.ID);
             employee.family = "Amini";
             Assert.True(ElmevelEmployee.edit(employee, db, "later"), ElmevelEmployee.errorMessage);
             BindingList<ElmevelEmployee> list;
@@ -122,6 +125,15 @@ namespace DorneLix.Tests
             Assert.True(ElmevelSalaryDAO.delete(stored[0]), ElmevelSalaryDAO.errorMessage);
             ElmevelSalaryDAO.select("", "", out stored);
             Assert.Empty(stored);
+
+            // The database import stores each month's salary, and the employee of both once.
+            using (var dao = new ElmevelDAO("LtblEmployees", db)) dao.createTable(new ElmevelEmployee());
+            ElmevelEmployee.errorMessage = null;
+            Assert.True(ElmevelImportExport.ElmevelImprotWorkingTime__(writeFile(header, "101\t1\tAli\tRezaei\t1403\t7\t10:00\t01:30\t1", "101\t1\tAli\tRezaei\t1403\t8\t00:00\t00:00\t0"),
+                ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, db, "now"), ElmevelImportExport.errorMessage);
+            Assert.Null(ElmevelEmployee.errorMessage);
+            ElmevelSalaryDAO.select("", "mMonth", out stored);
+            Assert.Equal(new object[] { 7L, 8L }, new[] { stored[0].getByName("mMonth").value, stored[1].getByName("mMonth").value });
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using EvvaNex;
 using LanlaNor.Entities;
+using LanlaNor.Model;
 
 namespace LanlaNor
 {
@@ -81,7 +82,7 @@ namespace LanlaNor
             {
                 ElmevelWorkingTime workingTime = elmevelWorkingTime;
                 // Every imported row produces one employee candidate, so several rows with the
-                // same card number give duplicates in this list.
+                // same card number give repeats in this list; the insert loop below skips them.
                 list.Add(new ElmevelEmployee(workingTime));
             }
 
@@ -113,10 +114,14 @@ namespace LanlaNor
 
                 //if not found => insert
                 if (IsExisting)
+                {
                     ElmevelEmployee.insert(srcEmployee, inElmevelDatabase, inDateUser);
+                    employeList.Add(srcEmployee);
+                }
             }
 
             //calculation phase
+            ElmevelSalaryDAO.initialize(inElmevelDatabase);
             foreach (ElmevelWorkingTime elmevelWorkingTime in elmevelImports)
             {
                 // Salary calculation runs for every imported row, including rows whose employee
@@ -124,9 +129,13 @@ namespace LanlaNor
                 ElmevelWorkingTime workingTime = elmevelWorkingTime;
 
                 ElmevelSalaryMain salaryMain;
-                // The result and return value of calculate are discarded, and the method still
-                // returns true.
+                // Each salary is stored; the first that fails ends the import with its message.
                 ElmevelManager.calculate(workingTime,out salaryMain);
+                if (!ElmevelSalaryDAO.insert(salaryMain))
+                {
+                    _errorMessage = ElmevelSalaryDAO.errorMessage;
+                    return false;
+                }
             }
 
             return true;

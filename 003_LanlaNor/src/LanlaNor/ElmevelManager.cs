@@ -37,9 +37,7 @@ namespace LanlaNor
 
                 foreach (ElmevelEmployee lItem2 in lEmployees)
                 {
-                    // Employees are matched by card number only; two file rows with the same new
-                    // card both get inserted, since the database list is read once before this
-                    // loop.
+                    // Employees are matched by card number only.
                     if (lItem.cardNo == lItem2.cardNo)
                     {
                         lInsert = false;
@@ -48,7 +46,11 @@ namespace LanlaNor
                 }
                 
                 if(lInsert)
+                {
                     ElmevelEmployee.insert(lItem, inElmevelDatabase, inDateUser);
+                    // A later file row with the same new card now finds this employee.
+                    lEmployees.Add(lItem);
+                }
             }
 
             // حالا باید تردد ها را ذخیره کنیم

@@ -14,9 +14,8 @@ namespace LanlaNor.Entities
 
         public ElmevelEmployee() : base()
         {
-            // The field list has no "mID" entry, yet the ID property reads and writes "mID"; keep
-            // the two in step when changing fields. Family defaults to the placeholder text when
-            // no value is given.
+            // The card number comes first: it is the row's key, which the ID property reads and
+            // writes. Family defaults to the placeholder text when no value is given.
             fileds = new ElmevelEntitiyFields[] 
                 { 
                     new ElmevelEntitiyFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
@@ -169,12 +168,12 @@ namespace LanlaNor.Entities
         #region Getters and Setters
 
         /// <summary>
-        /// Falls back to -1 when the stored value is not a number.
+        /// The row's key, the card number; falls back to -1 when the stored value is not a number.
         /// </summary>
         public Int64 ID
         {
-            get { return ElmevelSafeConverters.StringToLong(getByName("mID").value.ToString(), -1); }
-            set { setByName("mID", value); }
+            get { return ElmevelSafeConverters.StringToLong(identifier.value.ToString(), -1); }
+            set { identifier.value = value; }
         }
 
         public string name

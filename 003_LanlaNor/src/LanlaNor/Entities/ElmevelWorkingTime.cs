@@ -120,54 +120,53 @@ namespace LanlaNor.Entities
                         monthPresentDays = ElmevelConvertor.safeToInt(inValues[i], 0);
                         break;
                     case "monthDuration":
-                        // Unparsable durations fall back to TimeSpan.MinValue rather than zero, so
-                        // adding these values together can overflow.
-                        monthDuration = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        // An empty or unparsable duration reads as zero, as the getters do.
+                        monthDuration = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "workingDuration":
-                        workingDuration = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        workingDuration = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "nightWorking":
-                        nightWorking = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        nightWorking = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "overBefore":
-                        overBefore = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        overBefore = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "overHoliday":
-                        overHoliday = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        overHoliday = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "overMission":
-                        overMission = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        overMission = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "overtime":
-                        overtime = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        overtime = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "overForbidden":
-                        overForbidden = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        overForbidden = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "totalOverTime":
-                        totalOverTime = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        totalOverTime = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "late":
-                        late = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        late = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "earlyGo":
-                        earlyGo = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        earlyGo = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "deduction":
-                        deduction = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        deduction = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "lateAllowed":
-                        lateAllowed = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        lateAllowed = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "totalDeduction":
-                        totalDeduction = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        totalDeduction = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "absenceDays":
                         absenceDays = ElmevelConvertor.safeToInt(inValues[i], 0);
                         break;
                     case "missionHours":
-                        missionHours = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        missionHours = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "missionDays":
                         missionDays = ElmevelConvertor.safeToInt(inValues[i], 0);
@@ -182,7 +181,7 @@ namespace LanlaNor.Entities
                         vacationEstelajiDays = ElmevelConvertor.safeToInt(inValues[i], 0);
                         break;
                     case "vacationHours":
-                        vacationHours = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.MinValue);
+                        vacationHours = ElmevelConvertor.safeToTime(inValues[i], TimeSpan.Zero);
                         break;
                     case "vacationSayerDays":
                         vacationSayerDays = ElmevelConvertor.safeToInt(inValues[i], 0);
