@@ -60,12 +60,16 @@ namespace DorneLix.Tests
             Assert.Equal("1300/01/01", picker.elmevelDate);
             picker.press(Keys.Down, Keys.Right, Keys.Right, Keys.Down);
             Assert.Equal("1450/01/31", picker.elmevelDate);
+            picker.press(Keys.Left, Keys.Left, Keys.D1, Keys.D4, Keys.D0, Keys.D3);
+            Assert.Equal("1403/01/31", picker.elmevelDate);
         }
 
         [Fact]
         public void TimePickerClampsAndWrapsAround()
         {
             var picker = new TimePicker { elmevelMaxHours = 23, elmevelTime = "25:75" };
+            // At its default size the up and down buttons sit stacked at the left edge.
+            Assert.Equal(new[] { 16, 16, 2, 11 }, new[] { picker.Controls[0].Width, picker.Controls[1].Width, picker.Controls[0].Top, picker.Controls[1].Top });
             Assert.Equal("23:59", picker.elmevelTime);
             Ui.Raise(picker, "OnEnter", EventArgs.Empty);
             picker.press(Keys.Up);

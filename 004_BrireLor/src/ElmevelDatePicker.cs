@@ -53,6 +53,7 @@ namespace BrireLor
         private int _day = 4;
         private int _month = 3;
         private int _year = 1359;
+        private int _typedYear;
         private Brush _selectedBrush = SystemBrushes.Highlight;
         private Brush _normalBrush = SystemBrushes.Window;
         private Brush _disabledBrush = SystemBrushes.Control;
@@ -330,15 +331,17 @@ namespace BrireLor
                     }
                     break;
                 case SelectedItems.Year:
+                    // The typed digits are kept apart from the clamped year, so "1403" reaches
+                    // 1403 on its fourth digit.
                     if (_oldSelectedItem != _selectedItem)
-                        this.elmevelYear = val;
+                        _typedYear = val;
                     else
                     {
-                        _year = (_year * 10) + val;
-                        if (_year > MaxYear)
-                            _year = val;
-                        this.elmevelYear = _year;
+                        _typedYear = (_typedYear * 10) + val;
+                        if (_typedYear > MaxYear)
+                            _typedYear = val;
                     }
+                    this.elmevelYear = _typedYear;
                     break;
             }
             // Recording the field here makes the next digit in the same field append instead of

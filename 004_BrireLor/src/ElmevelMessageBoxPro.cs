@@ -356,6 +356,9 @@ namespace BrireLor
 
             void pnlDetail_Click(object sender, EventArgs e)
             {
+                // The arrow is hidden while the panel slides; a click then is ignored, since the
+                // slide's DoEvents would run a second slide inside the first.
+                if (!picDetailButton.Visible) return;
                 if (_isDetailShown) showDetailMessage(false);
                 else showDetailMessage(true);
                 // The flag flips only after the animation completes.
@@ -546,6 +549,7 @@ namespace BrireLor
                     buttonWidth = ButtonConst.MIN_WIDTH;
                 Button1.Width = buttonWidth;
                 Button1.Left = gap;
+                g.Dispose();
                 // LEFT is added as the right-hand margin after Button1. Example: three 86 px
                 // buttons end at 10+96+96+86+43 = 331. The form widens only if that exceeds the
                 // client width.

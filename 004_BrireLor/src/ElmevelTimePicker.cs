@@ -51,6 +51,8 @@ namespace BrireLor
             btnDown.MouseDown += new MouseEventHandler(btnDown_MouseDown);
             btnDown.MouseUp += new MouseEventHandler(btns_MouseUp);
             this.Controls.Add(btnDown);
+            // Lays the buttons out for the size set in InitializeComponent.
+            ElmevelTimePicker_Resize(this, EventArgs.Empty);
         }
         protected override void Dispose(bool disposing)
         {
@@ -462,7 +464,8 @@ namespace BrireLor
         }
         private void ElmevelTimePicker_Resize(object sender, EventArgs e)
         {
-            // Resize fires from InitializeComponent when Size is set, before the buttons exist.
+            // Resize fires from InitializeComponent when Size is set, before the buttons exist;
+            // the constructor lays them out once they do.
             if (btnUp != null)
             {
                 btnUp.Width = 16;
