@@ -114,7 +114,18 @@ namespace DorneLix.Reports
             // The timer stops first, so the report is built only once even though DoEvents pumps
             // messages.
             tmrStart.Stop();
-            _report.set(_rv.LocalReport);
+            try
+            {
+                _report.set(_rv.LocalReport);
+            }
+            catch (Exception ex)
+            {
+                // The tick runs inside ShowDialog's message loop, where Show's catch does not
+                // reach, so the failure is shown here and the form closes.
+                MessageBox.Show("\t\tاشکال در ساخت گزارش\t\t\n\n" + ex.Message);
+                Close();
+                return;
+            }
             prgbar.value = prgbar.maximum;
             System.Windows.Forms.Application.DoEvents();
             prgbar.Hide();

@@ -69,7 +69,9 @@ namespace DorneLix.View
             getCustomInputs(elmevelCustomInput029, paramsList[8]);
             
             // Old rows are cleared before the nine are written, so the table holds only this set.
-            // Every add is still tried after one fails.
+            // Every add is still tried after one fails; then the old rows are put back.
+            List<LKargoziniParameter> oldList;
+            LDaoKargoziniParameters.list(out oldList);
             LDaoKargoziniParameters.deleteAll();
 
             bool isOk = true;
@@ -79,6 +81,11 @@ namespace DorneLix.View
                 {
                     isOk = false;
                 }
+            }
+            if (!isOk && oldList != null)
+            {
+                LDaoKargoziniParameters.deleteAll();
+                foreach (var item in oldList) LDaoKargoziniParameters.add(item);
             }
 
             // The dialog closes only when all nine adds succeed; otherwise it stays open and shows

@@ -85,8 +85,10 @@ namespace DorneLix.View
             paramsList[11].mID = -1;
             getCustomInputs(elmevelCustomInput02k6, paramsList[11]);
 
-            // Clears old rows so only these twelve remain. Later adds still run if one fails, and
-            // the dialog closes only when all succeed.
+            // Clears old rows so only these twelve remain. Later adds still run if one fails, then
+            // the old rows are put back; the dialog closes only when all succeed.
+            List<LKasrEzafeParameter> oldList;
+            LDaoKasrEzafeParameters.list(out oldList);
             LDaoKasrEzafeParameters.deleteAll();
 
             bool isOk = true;
@@ -96,6 +98,11 @@ namespace DorneLix.View
                 {
                     isOk = false;
                 }
+            }
+            if (!isOk && oldList != null)
+            {
+                LDaoKasrEzafeParameters.deleteAll();
+                foreach (var item in oldList) LDaoKasrEzafeParameters.add(item);
             }
 
             if (isOk)

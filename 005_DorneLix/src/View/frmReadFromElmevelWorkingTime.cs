@@ -40,6 +40,7 @@ namespace DorneLix.View
                 if (openFileDialog.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                 {
                     // Cancelling closes the form without setting DialogResult to OK.
+                    openFileDialog.Dispose();
                     Close();
                     return;
                 }
