@@ -39,7 +39,7 @@ namespace DorneLix.Tests
                 dao.createTable(new ElmevelEmployee());
             using (var worker = new ElmevelTableWorkers("LtblEmployees", db))
             {
-                worker.insert(new ElmevelEmployee { cardNo = 3, employeeNo = 30, name = "Ali", family = "Amini" }.fileds);
+                worker.insert(new ElmevelEmployee { cardNo = 3, employeeNo = 30, name = "Ali", family = "Amini" }.fields);
                 Assert.Null(worker.errorMessage);
                 worker.fieldsClear(null, null);
                 worker.fieldsAdd("mCardNo", 4L);

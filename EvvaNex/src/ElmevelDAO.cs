@@ -84,7 +84,7 @@ namespace EvvaNex
                 else
                     where = string.Format("{0}{1}", where, plainLiteral(inEntity.identifier.value));
                 string values = "";
-                foreach (var item in inEntity.fileds)
+                foreach (var item in inEntity.fields)
                 {
                     if (item.type == ElmevelDatabaseFieldTypes.AUTOINCREMENT) continue;
                     if (item.isQuotationNeed)
@@ -115,7 +115,7 @@ namespace EvvaNex
             {
                 string columns = "";
                 string values = "";
-                foreach (var item in inEntity.fileds)
+                foreach (var item in inEntity.fields)
                 {
                     if (item.type == ElmevelDatabaseFieldTypes.AUTOINCREMENT) continue;
                     columns += string.Format("{0},", item.name);
@@ -146,21 +146,21 @@ namespace EvvaNex
 
         public bool createTable(ElmevelDatabaseEntitiesClass inEntity)
         {
-            string fileds = "";
+            string fields = "";
             try
             {
-                //building fileds
-                foreach (var item in inEntity.fileds)
+                //building fields
+                foreach (var item in inEntity.fields)
                 {
-                    fileds = string.Format("{0}, {1} {2}", fileds, item.name, item.type.ToString().Replace("_", " "));
+                    fields = string.Format("{0}, {1} {2}", fields, item.name, item.type.ToString().Replace("_", " "));
                     if (item.type == ElmevelDatabaseFieldTypes.VARCHAR)
-                        fileds = string.Format("{0}({1})", fileds, item.lenght);
-                    fileds += " NOT NULL ";
+                        fields = string.Format("{0}({1})", fields, item.length);
+                    fields += " NOT NULL ";
 
-                    if (item == inEntity.identifier) fileds += " PRIMARY KEY ";
+                    if (item == inEntity.identifier) fields += " PRIMARY KEY ";
                 }
                 //execute
-                _dbWorker.SqlCommand = string.Format("CREATE TABLE {0} ({1})", tableName, fileds.Substring(1));
+                _dbWorker.SqlCommand = string.Format("CREATE TABLE {0} ({1})", tableName, fields.Substring(1));
 
                 if (!_dbWorker.ExecuteNonQuery())
                 {

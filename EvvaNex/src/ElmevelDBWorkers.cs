@@ -13,11 +13,11 @@ namespace EvvaNex
         /// </summary>
         public List<object> parameters { get; } = new List<object>();
 
-        private readonly IDbConnection _connction = null;
+        private readonly IDbConnection _connection = null;
 
         public ElmevelDBWorkers(ElmevelDatabase inDatabase)
         {
-            _connction = inDatabase.createConnectionObject();
+            _connection = inDatabase.createConnectionObject();
         }
 
         public bool ExecuteNonQuery(string inSQLCommand)
@@ -29,20 +29,20 @@ namespace EvvaNex
         {
             try
             {
-                _connction.Open();
-                using (IDbCommand cmdObject = _connction.CreateCommand())
+                _connection.Open();
+                using (IDbCommand cmdObject = _connection.CreateCommand())
                 {
                     cmdObject.CommandText = SqlCommand;
                     addParameters(cmdObject);
                     cmdObject.ExecuteNonQuery();
                 }
-                _connction.Close();                
+                _connection.Close();                
                 return true;
             }
             catch (Exception ex)
             {
                 errorMessage = string.Format("({0}) {1}", this, ex.Message);
-                _connction.Close();
+                _connection.Close();
                 return false;
             }
         }
@@ -57,9 +57,9 @@ namespace EvvaNex
             outResult = null;
             try
             {
-                _connction.Open();
+                _connection.Open();
 
-                using (IDbCommand cmdObject = _connction.CreateCommand())
+                using (IDbCommand cmdObject = _connection.CreateCommand())
                 {
                     cmdObject.CommandText = SqlCommand;
                     addParameters(cmdObject);
@@ -69,14 +69,14 @@ namespace EvvaNex
                         outResult.Load(reader);
                     }
 
-                    _connction.Close();
+                    _connection.Close();
                 }
                 return true;
             }
             catch (Exception ex)
             {
                 errorMessage = string.Format("({0}) {1}", this, ex.Message);
-                _connction.Close();
+                _connection.Close();
                 outResult = null;
                 return false;
             }
@@ -103,8 +103,8 @@ namespace EvvaNex
         {
             if (disposing)
             {
-                if (_connction != null)
-                    _connction.Dispose();
+                if (_connection != null)
+                    _connection.Dispose();
             }
         }
         ~ElmevelDBWorkers()

@@ -44,7 +44,7 @@ namespace EvvaNex
         private const string _version = "L920512-develpoer";
         private readonly string _dbName = "ElmevelDatabase.mdb";
         private readonly string _dbAddress = "";
-        private ElmevelDatabaseTypes _bdType = ElmevelDatabaseTypes.ASCCESS;
+        private ElmevelDatabaseTypes _dbType = ElmevelDatabaseTypes.ASCCESS;
 
         private readonly string _dbProvider = "Microsoft.Jet.OLEDB.4.0";
         private readonly string _backupAddress = "back";
@@ -54,7 +54,7 @@ namespace EvvaNex
         {
             _dbName = inName;
             _dbAddress = inAddress;
-            _bdType = inType;
+            _dbType = inType;
         }
 
         #region Database Commands

@@ -16,14 +16,14 @@ namespace EvvaNex
 
     public abstract class ElmevelDatabaseEntitiesClass
     {
-        public ElmevelEntitiyFields identifier { get { return fileds[0]; } }
+        public ElmevelEntityFields identifier { get { return fields[0]; } }
         public string errorMessage { get; private set; }
 
-        public ElmevelEntitiyFields[] fileds = null;
+        public ElmevelEntityFields[] fields = null;
 
         public void setByName(string inName, object inValue)
         {
-            foreach (var item in fileds) if (item.name.Equals(inName))
+            foreach (var item in fields) if (item.name.Equals(inName))
             {
                 item.value = inValue;
                 return;
@@ -31,9 +31,9 @@ namespace EvvaNex
             throw 
                 new Exception("(ElmevelDatabaseEntitiesClass.set) field not found. name: " + inName);
         }
-        public ElmevelEntitiyFields getByName(string inName)
+        public ElmevelEntityFields getByName(string inName)
         {
-            foreach(var item in fileds) if (item.name.Equals(inName)) return item;
+            foreach(var item in fields) if (item.name.Equals(inName)) return item;
             throw 
                 new Exception("(ElmevelDatabaseEntitiesClass.get) field not found. name: " + inName);
         }
@@ -42,7 +42,7 @@ namespace EvvaNex
         {
             try
             {
-                foreach (var item in fileds) item.value = inRow[item.name];
+                foreach (var item in fields) item.value = inRow[item.name];
                 return true;
             }
             catch (Exception ex) 

@@ -157,10 +157,10 @@ namespace EvvaNex
         /// <summary>
         /// Inserts one row from the fields' values; a counter field is left to the database.
         /// </summary>
-        public void insert(ElmevelEntitiyFields[] inSalary)
+        public void insert(ElmevelEntityFields[] inFields)
         {
             _parameters.Clear();
-            foreach (ElmevelEntitiyFields item in inSalary)
+            foreach (ElmevelEntityFields item in inFields)
             {
                 if (item.type == ElmevelDatabaseFieldTypes.AUTOINCREMENT) continue;
                 if (item.isQuotationNeed) fieldsAdd(item.name, Convert.ToString(item.value));

@@ -10,11 +10,11 @@ class ExampleItem : ElmevelDatabaseEntitiesClass
 {
     public ExampleItem()
     {
-        fileds = new[]
+        fields = new[]
         {
-            new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
-            new ElmevelEntitiyFields("mTitle", ElmevelDatabaseFieldTypes.VARCHAR, 30, ""),
-            new ElmevelEntitiyFields("mAmount", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+            new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
+            new ElmevelEntityFields("mTitle", ElmevelDatabaseFieldTypes.VARCHAR, 30, ""),
+            new ElmevelEntityFields("mAmount", ElmevelDatabaseFieldTypes.LONG, 0, 0)
         };
     }
 }

@@ -16,13 +16,13 @@ namespace LanlaNor.Entities
         {
             // The card number comes first: it is the row's key, which the ID property reads and
             // writes. Family defaults to the placeholder text when no value is given.
-            fileds = new ElmevelEntitiyFields[] 
+            fields = new ElmevelEntityFields[] 
                 { 
-                    new ElmevelEntitiyFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mEmployeeNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 30, "")
-                    ,new ElmevelEntitiyFields("mFamily", ElmevelDatabaseFieldTypes.VARCHAR, 30, "-ناشناس-")
-                    ,new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
+                    new ElmevelEntityFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mEmployeeNo", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 30, "")
+                    ,new ElmevelEntityFields("mFamily", ElmevelDatabaseFieldTypes.VARCHAR, 30, "-ناشناس-")
+                    ,new ElmevelEntityFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
                 };
         }
 

@@ -32,15 +32,15 @@ namespace LanlaNor.Entities
         /// </summary>
         public ElmevelFormula()
         {
-            ElmevelEntitiyFields[] elmevelEntitiyFieldses = {
-                new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
-                new ElmevelEntitiyFields("mEmployeeID", ElmevelDatabaseFieldTypes.LONG, 0, 0),
-                new ElmevelEntitiyFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
+            ElmevelEntityFields[] elmevelEntitiyFieldses = {
+                new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
+                new ElmevelEntityFields("mEmployeeID", ElmevelDatabaseFieldTypes.LONG, 0, 0),
+                new ElmevelEntityFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
 
             // The field array must be assigned before setByName is used, because the base class
             // looks fields up by these names.
-            fileds = elmevelEntitiyFieldses;
+            fields = elmevelEntitiyFieldses;
 
         }
 

@@ -10,14 +10,14 @@ namespace LanlaNor.Entities
     {
         public ElmevelSalaryDetails() : base()
         {
-            fileds = new ElmevelEntitiyFields[] 
+            fields = new ElmevelEntityFields[] 
                 { 
-                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0)
-                    ,new ElmevelEntitiyFields("mMainID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mItemName", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
-                    ,new ElmevelEntitiyFields("mItemValue", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mEffectOnSalary", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0)
+                    ,new ElmevelEntityFields("mMainID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mItemName", ElmevelDatabaseFieldTypes.VARCHAR, 50, "")
+                    ,new ElmevelEntityFields("mItemValue", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mEffectOnSalary", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                 };
         }
     }

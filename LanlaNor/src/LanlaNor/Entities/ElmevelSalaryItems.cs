@@ -9,12 +9,12 @@ namespace LanlaNor.Entities
     {
         public ElmevelSalaryItems() : base()
         {
-            fileds = new ElmevelEntitiyFields[] 
+            fields = new ElmevelEntityFields[] 
                 { 
-                    new ElmevelEntitiyFields("mID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 25, "")
-                    ,new ElmevelEntitiyFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
-                    ,new ElmevelEntitiyFields("mInfluence", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mName", ElmevelDatabaseFieldTypes.VARCHAR, 25, "")
+                    ,new ElmevelEntityFields("mPosition", ElmevelDatabaseFieldTypes.LONG, 0, 0)
+                    ,new ElmevelEntityFields("mInfluence", ElmevelDatabaseFieldTypes.LONG, 0, 0)
                 };
         } 
     }

@@ -1,21 +1,21 @@
 namespace EvvaNex
 {
-    public class ElmevelEntitiyFields
+    public class ElmevelEntityFields
     {
         public string name { get; set; }
         public ElmevelDatabaseFieldTypes type { get; set; }
         public object value { get; set; }
-        public byte lenght { get; set; }
+        public byte length { get; set; }
         public bool isQuotationNeed { get; set; }
 
-        public ElmevelEntitiyFields(string inName, 
-                                    ElmevelDatabaseFieldTypes intype,
-                                    byte inLenght, object inDefaultValue)
+        public ElmevelEntityFields(string inName, 
+                                   ElmevelDatabaseFieldTypes inType,
+                                   byte inLength, object inDefaultValue)
         {
             name = inName;
-            type = intype;
+            type = inType;
             value = inDefaultValue;
-            lenght = inLenght;
+            length = inLength;
 
             if (type == ElmevelDatabaseFieldTypes.VARCHAR || type == ElmevelDatabaseFieldTypes.DATETIME)
                 isQuotationNeed = true;
