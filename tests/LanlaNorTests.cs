@@ -25,7 +25,7 @@ namespace DorneLix.Tests
         private static BindingList<ElmevelWorkingTime> read(string inPath)
         {
             BindingList<ElmevelWorkingTime> list;
-            Assert.True(ElmevelImportExport.ElmevelImprotWorkingTime(inPath, ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out list), ElmevelImportExport.errorMessage);
+            Assert.True(ElmevelImportExport.ElmevelImportWorkingTime(inPath, ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out list), ElmevelImportExport.errorMessage);
             return list;
         }
 
@@ -69,9 +69,9 @@ namespace DorneLix.Tests
                 new object[] { list[0].cardNo, list[0].name, list[0].family, list[0].year, list[0].month, list[0].late, list[0].overtime });
 
             BindingList<ElmevelWorkingTime> none;
-            Assert.False(ElmevelImportExport.ElmevelImprotWorkingTime(writeFile(header, "101\t1\tAli"), ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out none));
+            Assert.False(ElmevelImportExport.ElmevelImportWorkingTime(writeFile(header, "101\t1\tAli"), ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out none));
             Assert.Contains(".fill)", ElmevelImportExport.errorMessage);
-            Assert.False(ElmevelImportExport.ElmevelImprotWorkingTime(Path.Combine(TestDatabase.NewFolder(), "missing.lwte"), ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out none));
+            Assert.False(ElmevelImportExport.ElmevelImportWorkingTime(Path.Combine(TestDatabase.NewFolder(), "missing.lwte"), ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out none));
             Assert.Contains(".reading)", ElmevelImportExport.errorMessage);
         }
 
@@ -129,7 +129,7 @@ namespace DorneLix.Tests
             // The database import stores each month's salary, and the employee of both once.
             using (var dao = new ElmevelDAO("LtblEmployees", db)) dao.createTable(new ElmevelEmployee());
             ElmevelEmployee.errorMessage = null;
-            Assert.True(ElmevelImportExport.ElmevelImprotWorkingTime__(writeFile(header, "101\t1\tAli\tRezaei\t1403\t7\t10:00\t01:30\t1", "101\t1\tAli\tRezaei\t1403\t8\t00:00\t00:00\t0"),
+            Assert.True(ElmevelImportExport.ElmevelImportWorkingTime(writeFile(header, "101\t1\tAli\tRezaei\t1403\t7\t10:00\t01:30\t1", "101\t1\tAli\tRezaei\t1403\t8\t00:00\t00:00\t0"),
                 ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, db, "now"), ElmevelImportExport.errorMessage);
             Assert.Null(ElmevelEmployee.errorMessage);
             ElmevelSalaryDAO.select("", "mMonth", out stored);

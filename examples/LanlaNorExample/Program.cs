@@ -18,7 +18,7 @@ static class Program
             "101\t1\tAli\tRezaei\t1403\t7\t7.02:30\t10:00\t01:30\t1\n" +
             "102\t2\tSara\tKarimi\t1403\t7\t7.12:00\t04:00\t00:00\t0\n");
         BindingList<ElmevelWorkingTime> read;
-        if (!ElmevelImportExport.ElmevelImprotWorkingTime("month.lwte", ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out read))
+        if (!ElmevelImportExport.ElmevelImportWorkingTime("month.lwte", ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out read))
         {
             Console.WriteLine("read failed: " + ElmevelImportExport.errorMessage);
             return;

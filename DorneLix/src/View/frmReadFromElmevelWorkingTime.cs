@@ -58,7 +58,7 @@ namespace DorneLix.View
             BindingList<LanlaNor.Entities.ElmevelWorkingTime> allWorkingTimes;
             // If the file cannot be read, the error is logged and shown, and the form closes
             // before any employee is touched.
-            if (!ElmevelImportExport.ElmevelImprotWorkingTime(OpenThisFile, ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out allWorkingTimes))
+            if (!ElmevelImportExport.ElmevelImportWorkingTime(OpenThisFile, ElmevelImportExport.ElmevelImportFromTypes.ElmevelWorkingTime, out allWorkingTimes))
             {
                 Current.logError(this, "read WT file: " + OpenThisFile, new Exception(ElmevelImportExport.errorMessage));
                 dialog.show("اشکال در خواندن اطلاعات کارکرد", "خواندن اطلاعات کارکرد", ElmevelImportExport.errorMessage,

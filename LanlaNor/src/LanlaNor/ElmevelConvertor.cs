@@ -7,7 +7,7 @@ namespace LanlaNor
     /// </summary>
     internal static class ElmevelConvertor
     {
-        public static Int64 safeToLog(string inStr, Int64 inDefault)
+        public static Int64 safeToLong(string inStr, Int64 inDefault)
         {            
             Int64 lRes = inDefault;
 

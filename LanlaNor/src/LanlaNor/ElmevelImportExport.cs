@@ -45,12 +45,12 @@ namespace LanlaNor
         /// <param name="inType">importing format</param>
         /// <param name="outList">return list of working time</param>
         /// <returns>a true/false value determines success/failure of the function</returns>
-        public static Boolean ElmevelImprotWorkingTime(String inPath, ElmevelImportFromTypes inType,out BindingList<ElmevelWorkingTime> outList)
+        public static Boolean ElmevelImportWorkingTime(String inPath, ElmevelImportFromTypes inType,out BindingList<ElmevelWorkingTime> outList)
         {
             // The import type is not checked here; every call goes through the working-time
             // reader.
             outList = null;
-            if (!ElmevelImprotFromElmevelWorkingTime(inPath, out outList))
+            if (!ElmevelImportFromElmevelWorkingTime(inPath, out outList))
             {
                 return false;
             }
@@ -66,21 +66,20 @@ namespace LanlaNor
         /// <param name="inElmevelDatabase">the database provider</param>
         /// <param name="inDateUser">date user string</param>
         /// <returns>a true/false value determines success/failure of the function</returns>
-        public static Boolean ElmevelImprotWorkingTime__(String inPath, ElmevelImportFromTypes inType, ElmevelDatabase inElmevelDatabase,String inDateUser)
+        public static Boolean ElmevelImportWorkingTime(String inPath, ElmevelImportFromTypes inType, ElmevelDatabase inElmevelDatabase,String inDateUser)
         {
             // If reading fails, the error text is already in errorMessage and nothing has been
             // written to the database.
             BindingList<ElmevelWorkingTime> elmevelImports = null;
-            if (!ElmevelImprotFromElmevelWorkingTime(inPath, out elmevelImports))
+            if (!ElmevelImportFromElmevelWorkingTime(inPath, out elmevelImports))
             {
                 return false;
             }
 
             List<ElmevelEmployee> list = new List<ElmevelEmployee>();
 
-            foreach (ElmevelWorkingTime elmevelWorkingTime in elmevelImports)
+            foreach (ElmevelWorkingTime workingTime in elmevelImports)
             {
-                ElmevelWorkingTime workingTime = elmevelWorkingTime;
                 // Every imported row produces one employee candidate, so several rows with the
                 // same card number give repeats in this list; the insert loop below skips them.
                 list.Add(new ElmevelEmployee(workingTime));
@@ -98,7 +97,7 @@ namespace LanlaNor
             {
                 // The flag ends up true only when no database employee has the same card number;
                 // only those employees get inserted.
-                Boolean IsExisting = true;
+                Boolean isNew = true;
                 //check for employee
                 foreach (ElmevelEmployee desEmployee in employeList)
                 {
@@ -107,13 +106,13 @@ namespace LanlaNor
                     // compared.
                     if (srcEmployee.cardNo == desEmployee.cardNo)
                     {
-                        IsExisting = false;
+                        isNew = false;
                         break;
                     }
                 }
 
                 //if not found => insert
-                if (IsExisting)
+                if (isNew)
                 {
                     ElmevelEmployee.insert(srcEmployee, inElmevelDatabase, inDateUser);
                     employeList.Add(srcEmployee);
@@ -122,12 +121,10 @@ namespace LanlaNor
 
             //calculation phase
             ElmevelSalaryDAO.initialize(inElmevelDatabase);
-            foreach (ElmevelWorkingTime elmevelWorkingTime in elmevelImports)
+            foreach (ElmevelWorkingTime workingTime in elmevelImports)
             {
                 // Salary calculation runs for every imported row, including rows whose employee
                 // already existed.
-                ElmevelWorkingTime workingTime = elmevelWorkingTime;
-
                 ElmevelSalaryMain salaryMain;
                 // Each salary is stored; the first that fails ends the import with its message.
                 ElmevelManager.calculate(workingTime,out salaryMain);
@@ -147,7 +144,7 @@ namespace LanlaNor
         /// <param name="inPath">input path of the file</param>
         /// <param name="outList">return list of working time</param>
         /// <returns>a true/false value determines success/failure of the function</returns>
-        private static Boolean ElmevelImprotFromElmevelWorkingTime(String inPath, out BindingList<ElmevelWorkingTime> outList)
+        private static Boolean ElmevelImportFromElmevelWorkingTime(String inPath, out BindingList<ElmevelWorkingTime> outList)
         {
 
             // Holds the header row; its names are matched against each data row by column

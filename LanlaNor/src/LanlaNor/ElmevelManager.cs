@@ -16,12 +16,11 @@ namespace LanlaNor
         public static bool saveReadedWorkingTime(BindingList<ElmevelWorkingTime> inWTItem, ElmevelDatabase inElmevelDatabase, string inDateUser)
         {
             // اول باید افراد را بسازیم
-            List<ElmevelEmployee> lStudents = new List<ElmevelEmployee>();
+            List<ElmevelEmployee> lFileEmployees = new List<ElmevelEmployee>();
             
             foreach (ElmevelWorkingTime lItem in inWTItem)
             {
-                ElmevelWorkingTime lTemp = lItem;
-                lStudents.Add(new ElmevelEmployee(lTemp));
+                lFileEmployees.Add(new ElmevelEmployee(lItem));
             }
 
             // حالا مطمئنیم که فرد بدون تردد نداریم
@@ -31,7 +30,7 @@ namespace LanlaNor
             ElmevelEmployee.list(out lEmployees, inElmevelDatabase);
 
             // حالا باید ببینیم که افراد ثبت شده در فایل در بانک اطلاعاتی موجود نستند یا خیر
-            foreach (ElmevelEmployee lItem in lStudents)
+            foreach (ElmevelEmployee lItem in lFileEmployees)
             {
                 bool lInsert = true;
 
@@ -57,23 +56,22 @@ namespace LanlaNor
             foreach (ElmevelWorkingTime lItem in inWTItem)
             {
                 // اول باید چک کنیم که این تردد در بانک موجود است یا خیر
-                ElmevelWorkingTime lTemp      = lItem;
                 ElmevelWorkingTime lInDatabase = null;
 
                 // A record already on file for the same card, year and month is overwritten rather
                 // than duplicated.
-                ElmevelWorkingTime.getByDate(lTemp.cardNo, lTemp.year, lTemp.month, out lInDatabase, inElmevelDatabase);
+                ElmevelWorkingTime.getByDate(lItem.cardNo, lItem.year, lItem.month, out lInDatabase, inElmevelDatabase);
 
                 if (lInDatabase == null)
                 {
                     // افزودن به بانک اطلاعاتی
-                    ElmevelWorkingTime.insert(lTemp, inElmevelDatabase, inDateUser);
+                    ElmevelWorkingTime.insert(lItem, inElmevelDatabase, inDateUser);
                 }
                 else  // ویرایش آیتم موجود
                 {
                     // Borrowing the stored ID makes the edit target the existing row.
-                    lTemp.ID = lInDatabase.ID;
-                    ElmevelWorkingTime.edit(lTemp, inElmevelDatabase, inDateUser);
+                    lItem.ID = lInDatabase.ID;
+                    ElmevelWorkingTime.edit(lItem, inElmevelDatabase, inDateUser);
                 }
             }
             

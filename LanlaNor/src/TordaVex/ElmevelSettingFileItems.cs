@@ -31,12 +31,12 @@ namespace TordaVex
         /// <summary>
         /// parameterized constructor of the class which allows to specify a category when creating a new instance
         /// </summary>
-        /// <param name="inCatagoryName">input category of application setting items</param>
-        public ElmevelSettingFileItems(string inCatagoryName)
+        /// <param name="inCategoryName">input category of application setting items</param>
+        public ElmevelSettingFileItems(string inCategoryName)
         {
             // The name is stored as given, so null or an empty string are accepted and produce an
             // empty "[]" header when the list is written.
-            category = inCatagoryName;
+            category = inCategoryName;
         }
     }
 }

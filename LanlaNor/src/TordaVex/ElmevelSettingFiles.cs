@@ -33,34 +33,34 @@ namespace TordaVex
             outList = null;
             try
             {
-                using (StreamReader streamReader1 = new StreamReader(inFileName))
+                using (StreamReader streamReader = new StreamReader(inFileName))
                 {
                     outList = new List<ElmevelSettingFileItems>();
-                    ElmevelSettingFileItems elmevelSettingFileItems1 = null;
-                    String AllText = "";
-                    while ((AllText = streamReader1.ReadLine()) != null)
+                    ElmevelSettingFileItems currentCategory = null;
+                    String line = "";
+                    while ((line = streamReader.ReadLine()) != null)
                     {
-                        if (AllText.Equals(String.Empty))
+                        if (line.Equals(String.Empty))
                         {
                             continue;
                         }
 
-                        if (AllText.Substring(0, 1).Equals("["))
+                        if (line.Substring(0, 1).Equals("["))
                         {
-                            if (elmevelSettingFileItems1 != null)
-                                outList.Add(elmevelSettingFileItems1);
-                            elmevelSettingFileItems1 = new ElmevelSettingFileItems(AllText.Replace("[", "").Replace("]", ""));
+                            if (currentCategory != null)
+                                outList.Add(currentCategory);
+                            currentCategory = new ElmevelSettingFileItems(line.Replace("[", "").Replace("]", ""));
                             continue;
                         }
 
-                        string[] strArray = AllText.Split(new[] { '=' }, 2);
-                        if (strArray.Length > 1)
+                        string[] nameAndValue = line.Split(new[] { '=' }, 2);
+                        if (nameAndValue.Length > 1)
                         {
-                            elmevelSettingFileItems1.items.Add(strArray[0], strArray[1]);
+                            currentCategory.items.Add(nameAndValue[0], nameAndValue[1]);
                         }
                     }
-                    if (elmevelSettingFileItems1 != null)
-                        outList.Add(elmevelSettingFileItems1);
+                    if (currentCategory != null)
+                        outList.Add(currentCategory);
                 }
                 return true;
             }

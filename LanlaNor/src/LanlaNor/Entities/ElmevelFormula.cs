@@ -32,16 +32,13 @@ namespace LanlaNor.Entities
         /// </summary>
         public ElmevelFormula()
         {
-            ElmevelEntityFields[] elmevelEntitiyFieldses = {
+            // The field array must be assigned before setByName is used, because the base class
+            // looks fields up by these names.
+            fields = new ElmevelEntityFields[] {
                 new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
                 new ElmevelEntityFields("mEmployeeID", ElmevelDatabaseFieldTypes.LONG, 0, 0),
                 new ElmevelEntityFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
-
-            // The field array must be assigned before setByName is used, because the base class
-            // looks fields up by these names.
-            fields = elmevelEntitiyFieldses;
-
         }
 
 
@@ -55,7 +52,6 @@ namespace LanlaNor.Entities
         {
             // Whatever card number is passed, the result is always one formula whose mEmployeeID
             // is 8, and the function always returns true.
-            outList = null;
             outList = new List<ElmevelFormula>();
             ElmevelFormula newFormula = new ElmevelFormula();
             newFormula.setByName("mEmployeeID", 8);

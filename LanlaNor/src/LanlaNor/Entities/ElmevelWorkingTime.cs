@@ -36,7 +36,7 @@ namespace LanlaNor.Entities
         public ElmevelWorkingTime()
         {
             // Every value is a column: the properties read and write these fields.
-            ElmevelEntityFields[] elmevelEntitiyFieldses = {
+            fields = new ElmevelEntityFields[] {
                 new ElmevelEntityFields("mID", ElmevelDatabaseFieldTypes.AUTOINCREMENT, 0, 0),
                 new ElmevelEntityFields("mEmployeeNo", ElmevelDatabaseFieldTypes.LONG, 0, 0),
                 new ElmevelEntityFields("mCardNo", ElmevelDatabaseFieldTypes.LONG, 0, 0),
@@ -71,8 +71,6 @@ namespace LanlaNor.Entities
                 new ElmevelEntityFields("mVacationTashvighiDays", ElmevelDatabaseFieldTypes.LONG, 0, 0),
                 new ElmevelEntityFields("mDateUser", ElmevelDatabaseFieldTypes.VARCHAR, 50, ""),
             };
-
-            fields = elmevelEntitiyFieldses;
         }
 
         /// <summary>
@@ -92,9 +90,8 @@ namespace LanlaNor.Entities
                 switch (inParams[i])
                 {
                     case "employeeNo":
-                        // The name safeToLog is used as it stands; 0 is the value given for
-                        // unparsable input.
-                        employeeNo = ElmevelConvertor.safeToLog(inValues[i],0);
+                        // 0 is the value given for unparsable input.
+                        employeeNo = ElmevelConvertor.safeToLong(inValues[i],0);
                         break;
                     case "cardNo":
                         cardNo = ElmevelConvertor.safeToInt(inValues[i],0);
