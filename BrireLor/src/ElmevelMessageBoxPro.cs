@@ -51,9 +51,9 @@ namespace BrireLor
         public static ElmevelMessageBoxPro.result show(string inMainMessage, string inTitle, string inDetailMessage, string inButton1, string inButton2, string inButton3, ElmevelMessageBoxPro.iconType inIcon)
         {
             // Disposing the form after the dialog closes also disposes its sound worker.
-            using (ElmevelMessageBoxPro._frmMessageDialog p = new ElmevelMessageBoxPro._frmMessageDialog())
+            using (ElmevelMessageBoxPro._frmMessageDialog form = new ElmevelMessageBoxPro._frmMessageDialog())
             {
-                return p.ShowDialog(inMainMessage, inDetailMessage, inTitle, inButton1, inButton2, inButton3, inIcon);
+                return form.ShowDialog(inMainMessage, inDetailMessage, inTitle, inButton1, inButton2, inButton3, inIcon);
             }
         }
 
@@ -185,7 +185,7 @@ namespace BrireLor
                     get { return 86; }
                 }
 
-                public static int MIN_HEGHT
+                public static int MIN_HEIGHT
                 {
                     get { return 28; }
                 }
@@ -291,7 +291,7 @@ namespace BrireLor
                 Button3.Visible = false;
                 Button3.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
                 Button3.Width = ButtonConst.MIN_WIDTH;
-                Button3.Height = ButtonConst.MIN_HEGHT;
+                Button3.Height = ButtonConst.MIN_HEIGHT;
                 Button3.Left = ButtonConst.LEFT;
                 Button3.Top = (FormConst.HEIGHT_BUTTONS - Button3.Height) / 2;
                 Button3.UseVisualStyleBackColor = true;
@@ -300,7 +300,7 @@ namespace BrireLor
                 Button2.Visible = false;
                 Button2.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
                 Button2.Width = ButtonConst.MIN_WIDTH;
-                Button2.Height = ButtonConst.MIN_HEGHT;
+                Button2.Height = ButtonConst.MIN_HEIGHT;
                 Button2.Left = ButtonConst.LEFT;
                 Button2.Top = (FormConst.HEIGHT_BUTTONS - Button2.Height) / 2;
                 Button2.UseVisualStyleBackColor = true;
@@ -309,7 +309,7 @@ namespace BrireLor
                 Button1.Visible = true;
                 Button1.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
                 Button1.Width = ButtonConst.MIN_WIDTH;
-                Button1.Height = ButtonConst.MIN_HEGHT;
+                Button1.Height = ButtonConst.MIN_HEIGHT;
                 Button1.Left = ButtonConst.LEFT;
                 Button1.Top = (FormConst.HEIGHT_BUTTONS - Button1.Height) / 2;
                 Button1.UseVisualStyleBackColor = true;
@@ -320,8 +320,8 @@ namespace BrireLor
 
             void _frmMessageDialog_KeyPress(object sender, KeyPressEventArgs e)
             {
-                // Character 27 is Escape. It returns CANCEL even when no third button is shown.
-                if (e.KeyChar == 27)
+                // Escape returns CANCEL even when no third button is shown.
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     _result = result.CANCEL;
                     this.DialogResult = DialogResult.Cancel;
@@ -382,13 +382,13 @@ namespace BrireLor
                     // label. This keeps it 8 px from the panel's right edge.
                     lblDetail.Left = pnlDetail.Width - lblDetail.Width - 8;
                     // The target height is the label's bottom plus an 8 px margin.
-                    var pnlDetailOldHeight = lblDetail.Top + lblDetail.Height + 8;
-                    var frmHeight = this.Height + pnlDetailOldHeight - pnlDetail.Height;
+                    var pnlDetailNewHeight = lblDetail.Top + lblDetail.Height + 8;
+                    var frmHeight = this.Height + pnlDetailNewHeight - pnlDetail.Height;
                     // Dividing by 10 makes the slide take about ten steps. The +1 keeps the step
                     // above zero when the gap is under 10 px, so the loop still ends. Example: a
                     // 65 px gap gives steps of 7.
-                    var textSpeed = (pnlDetailOldHeight - pnlDetail.Height) / 10 + 1;
-                    while (pnlDetail.Height < pnlDetailOldHeight)
+                    var textSpeed = (pnlDetailNewHeight - pnlDetail.Height) / 10 + 1;
+                    while (pnlDetail.Height < pnlDetailNewHeight)
                     {
                         pnlDetail.Height += textSpeed;
                         this.Height += textSpeed;
@@ -398,7 +398,7 @@ namespace BrireLor
                     }
                     // The last step can overshoot the target, so both heights are set to their
                     // exact values after the loop.
-                    pnlDetail.Height = pnlDetailOldHeight;
+                    pnlDetail.Height = pnlDetailNewHeight;
                     this.Height = frmHeight;
                 }
                 else
@@ -407,17 +407,17 @@ namespace BrireLor
                     lblDetail.Text = "جزییات بیشتر . . .";
                     lblDetail.RightToLeft = RightToLeft.Inherit;
                     lblDetail.Left = pnlDetail.Width - lblDetail.Width - 8;
-                    var pnlDetailOldHeight = FormConst.HEIGHT_DETAIL;
-                    var frmHeight = this.Height - (pnlDetail.Height - pnlDetailOldHeight);
-                    var textSpeed = (pnlDetail.Height - pnlDetailOldHeight) / 10 + 1;
-                    while (pnlDetail.Height > pnlDetailOldHeight)
+                    var pnlDetailNewHeight = FormConst.HEIGHT_DETAIL;
+                    var frmHeight = this.Height - (pnlDetail.Height - pnlDetailNewHeight);
+                    var textSpeed = (pnlDetail.Height - pnlDetailNewHeight) / 10 + 1;
+                    while (pnlDetail.Height > pnlDetailNewHeight)
                     {
                         pnlDetail.Height -= textSpeed;
                         this.Height -= textSpeed;
                         System.Windows.Forms.Application.DoEvents();
                         System.Threading.Thread.Sleep(10);
                     }
-                    pnlDetail.Height = pnlDetailOldHeight;
+                    pnlDetail.Height = pnlDetailNewHeight;
                     this.Height = frmHeight;
                 }
                 lblDetail.Visible = true;
@@ -513,11 +513,11 @@ namespace BrireLor
 
                 var g = this.CreateGraphics();
 
-                int gap = ButtonConst.GAP;
+                int nextLeft = ButtonConst.GAP;
                 int buttonWidth = 0;
 
                 // Buttons are placed from the left edge: Button3 first, then Button2, then Button1
-                // rightmost. gap holds the next free x position.
+                // rightmost. nextLeft holds the next free x position.
                 if (inButton3Text != null)
                 {
                     Button3.Text = inButton3Text;
@@ -526,8 +526,8 @@ namespace BrireLor
                     if (ButtonConst.MIN_WIDTH > buttonWidth)
                         buttonWidth = ButtonConst.MIN_WIDTH;
                     Button3.Width = buttonWidth;
-                    Button3.Left = gap;
-                    gap += buttonWidth + ButtonConst.GAP;
+                    Button3.Left = nextLeft;
+                    nextLeft += buttonWidth + ButtonConst.GAP;
                     Button3.Visible = true;
                 }
 
@@ -538,8 +538,8 @@ namespace BrireLor
                     if (ButtonConst.MIN_WIDTH > buttonWidth)
                         buttonWidth = ButtonConst.MIN_WIDTH;
                     Button2.Width = buttonWidth;
-                    Button2.Left = gap;
-                    gap += buttonWidth + ButtonConst.GAP;
+                    Button2.Left = nextLeft;
+                    nextLeft += buttonWidth + ButtonConst.GAP;
                     Button2.Visible = true;
                 }
 
@@ -548,14 +548,14 @@ namespace BrireLor
                 if (ButtonConst.MIN_WIDTH > buttonWidth)
                     buttonWidth = ButtonConst.MIN_WIDTH;
                 Button1.Width = buttonWidth;
-                Button1.Left = gap;
+                Button1.Left = nextLeft;
                 g.Dispose();
                 // LEFT is added as the right-hand margin after Button1. Example: three 86 px
                 // buttons end at 10+96+96+86+43 = 331. The form widens only if that exceeds the
                 // client width.
-                gap += buttonWidth + ButtonConst.LEFT;
-                if (gap > this.ClientRectangle.Width)
-                    this.Width = gap + FormConst.SumBorderSize;
+                nextLeft += buttonWidth + ButtonConst.LEFT;
+                if (nextLeft > this.ClientRectangle.Width)
+                    this.Width = nextLeft + FormConst.SumBorderSize;
 
                 // A null title falls back to the executing assembly's name.
                 if (inTitle != null)

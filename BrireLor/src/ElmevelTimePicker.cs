@@ -101,25 +101,25 @@ namespace BrireLor
             get
             {
                 // Zero-padded, e.g. hour 7 and minute 5 give "07:05".
-                return string.Format("{0:D2}:{1:D2}", elmevelHoure, elmevelMinute); ;
+                return string.Format("{0:D2}:{1:D2}", elmevelHour, elmevelMinute);
             }
             set
             {
                 // "7:5" becomes 07:05 and "12" becomes 12:00; a part that fails to parse becomes
                 // 0, and both values are then clamped.
-                string[] _split = value.Split(':');
-                int _H = 0;
-                int _M = 0;
-                int.TryParse(_split[0], out _H);
-                if (_split.Length > 1)
-                    int.TryParse(_split[1], out _M);
-                elmevelSetTime(_H, _M);
+                string[] parts = value.Split(':');
+                int hour = 0;
+                int minute = 0;
+                int.TryParse(parts[0], out hour);
+                if (parts.Length > 1)
+                    int.TryParse(parts[1], out minute);
+                elmevelSetTime(hour, minute);
             }
         }
 
 
         [Category("ElmevelProperties")]
-        public int elmevelHoure
+        public int elmevelHour
         {
             get { return _hour; }
             // Clamped to 0..elmevelMaxHours. Outside elmevelSetTime and digit entry, every set
@@ -167,10 +167,10 @@ namespace BrireLor
         /// <summary>
         /// Sets both parts and raises the change event once rather than once per part.
         /// </summary>
-        public void elmevelSetTime(int inHoure, int inMinute)
+        public void elmevelSetTime(int inHour, int inMinute)
         {
             _flgRefreshUI = false;
-            elmevelHoure = inHoure;
+            elmevelHour = inHour;
             elmevelMinute = inMinute;
             _flgRefreshUI = true;
             this.Invalidate();
@@ -280,19 +280,19 @@ namespace BrireLor
         /// </summary>
         bool doDigitKey(Keys keyData)
         {
-            string _text = keyData.ToString();
-            if (_text.Length < 2)
+            string keyname = keyData.ToString();
+            if (keyname.Length < 2)
                 return false;
 
-            int _val = -1;
-            if (_text.IndexOf("NumPad") > -1)
-                if (!int.TryParse(_text.Replace("NumPad", ""), out _val))
+            int val = -1;
+            if (keyname.IndexOf("NumPad") > -1)
+                if (!int.TryParse(keyname.Replace("NumPad", ""), out val))
                     return false;
-            if (_text.IndexOf("D") > -1)
-                if (!int.TryParse(_text.Replace("D", ""), out _val))
+            if (keyname.IndexOf("D") > -1)
+                if (!int.TryParse(keyname.Replace("D", ""), out val))
                     return false;
 
-            if (_val == -1)
+            if (val == -1)
                 return false;
 
             // Suppresses the property setters' own repaint and event so one change event fires per
@@ -305,26 +305,26 @@ namespace BrireLor
                     // append. With max 23, typing 2 then 5 gives 25, which is over the limit, so
                     // the hour becomes 5.
                     if (_oldSelectedItem != _selectedItem)
-                        elmevelMinute = _val;
+                        elmevelMinute = val;
                     else
                     {
                         // Minute 5 then 7 gives 57; a further 3 gives 573, over 59, so it restarts
                         // at 3.
-                        _minute = _minute * 10 + _val;
+                        _minute = _minute * 10 + val;
                         if (_minute > 59)
-                            _minute = _val;
+                            _minute = val;
                         elmevelMinute = _minute;
                     }
                     break;
                 case SelectedItems.Hour:
                     if (_oldSelectedItem != _selectedItem)
-                        elmevelHoure = _val;
+                        elmevelHour = val;
                     else
                     {
-                        _hour = _hour * 10 + _val;
+                        _hour = _hour * 10 + val;
                         if (_hour > elmevelMaxHours)
-                            _hour = _val;
-                        elmevelHoure = _hour;
+                            _hour = val;
+                        elmevelHour = _hour;
                     }
                     break;
             }
@@ -361,17 +361,17 @@ namespace BrireLor
                 case SelectedItems.Hour:
                     if (inKey == Keys.Up)
                     {
-                        if (elmevelHoure < elmevelMaxHours)
-                            elmevelHoure += 1;
+                        if (elmevelHour < elmevelMaxHours)
+                            elmevelHour += 1;
                         else
-                            elmevelHoure = 0;
+                            elmevelHour = 0;
                     }
                     else
                     {
-                        if (elmevelHoure > 0)
-                            elmevelHoure -= 1;
+                        if (elmevelHour > 0)
+                            elmevelHour -= 1;
                         else
-                            elmevelHoure = elmevelMaxHours;
+                            elmevelHour = elmevelMaxHours;
                     }
                     break;
             }
@@ -425,24 +425,24 @@ namespace BrireLor
 
             // Fields are laid out right to left from a 6 px inset: minutes, then the colon, then
             // hours. Each digit slot is the measured width of "2".
-            Rectangle R = new Rectangle(this.ClientRectangle.Width - 6, 3, 0, this.ClientRectangle.Height - 6);
-            R.Width = (int)(size.Width * 2);
-            R.Offset(-R.Width, 0);
+            Rectangle rect = new Rectangle(this.ClientRectangle.Width - 6, 3, 0, this.ClientRectangle.Height - 6);
+            rect.Width = (int)(size.Width * 2);
+            rect.Offset(-rect.Width, 0);
             // Values are drawn unpadded, so 5 shows as "5" even though elmevelTime returns "05".
-            drawFromRight(_minute.ToString(), g, R, twoDigitTextTop, _selectedItem == SelectedItems.Minute);
+            drawFromRight(_minute.ToString(), g, rect, twoDigitTextTop, _selectedItem == SelectedItems.Minute);
 
             // Kept for hit testing in the MouseDown handler.
-            _minuterect = R;
+            _minuterect = rect;
 
-            R.Width = (int)size.Width;
-            R.Offset(-R.Width, 0);
-            drawFromRight(":", g, R, twoDigitTextTop, false);
+            rect.Width = (int)size.Width;
+            rect.Offset(-rect.Width, 0);
+            drawFromRight(":", g, rect, twoDigitTextTop, false);
 
-            R.Width = (int)(size.Width * 2);
-            R.Offset(-R.Width, 0);
-            drawFromRight(_hour.ToString(), g, R, twoDigitTextTop, _selectedItem == SelectedItems.Hour);
+            rect.Width = (int)(size.Width * 2);
+            rect.Offset(-rect.Width, 0);
+            drawFromRight(_hour.ToString(), g, rect, twoDigitTextTop, _selectedItem == SelectedItems.Hour);
 
-            _hourrect = R;
+            _hourrect = rect;
 
             ControlPaint.DrawVisualStyleBorder(g, this.ClientRectangle);
         }
