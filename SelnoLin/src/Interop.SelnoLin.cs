@@ -27,13 +27,11 @@ namespace SelnoLin
 		/// number, verify mode, attendance type, year, month, day, hour, minute, second, remaining
 		/// count.
 		/// </summary>
-		public void ElmevelLogReaded(int a, int b, int c, int d, int e, int f, int g, int h, int i, int j, int k)
+		public void ElmevelLogReaded(int LCode, int LMachineNo, int LVerifyMode, int LAttType, int LYear, int LMonth, int LDay, int LHour, int LMinute, int LSecond, int LRemainingCount)
 		{
 			// A sink with no delegate attached drops the event silently.
 			if (m_ElmevelLogReadedDelegate != null)
-				m_ElmevelLogReadedDelegate(a, b, c, d, e, f, g, h, i, j, k);
-			else
-				return;
+				m_ElmevelLogReadedDelegate(LCode, LMachineNo, LVerifyMode, LAttType, LYear, LMonth, LDay, LHour, LMinute, LSecond, LRemainingCount);
 		}
 	}
 
@@ -48,29 +46,11 @@ namespace SelnoLin
 		
 			// Identifies the outgoing interface whose connection point is requested from the
 			// control.
-			Guid g = new System.Guid(new Byte[]
-				{
-					79,
-					73,
-					227,
-					41,
-					188,
-					56,
-					134,
-					66,
-					156,
-					7,
-					209,
-					91,
-					92,
-					85,
-					210,
-					75
-				});
+			Guid g = typeof(_DGalsabexAttBEvents).GUID;
 			// A failed lookup surfaces as an exception, so no sink list is created and the
 			// connection point stays null.
 			m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-			m_ConnectionPoint = ((IConnectionPoint)(pCP));
+			m_ConnectionPoint = pCP;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
@@ -87,7 +67,7 @@ namespace SelnoLin
 					Init();
 				}
 				_DGalsabexAttBEvents_SinkHelper spTempSinkHelper = new _DGalsabexAttBEvents_SinkHelper();
-				int dwCookie = new int();
+				int dwCookie;
 				// Each handler gets its own sink and cookie; the cookie is what Unadvise later
 				// needs.
 				m_ConnectionPoint.Advise(spTempSinkHelper, out dwCookie);
@@ -103,21 +83,21 @@ namespace SelnoLin
 				if (m_aEventSinkHelpers != null)
 				{
 					int count = m_aEventSinkHelpers.Count;
-					int length;
+					int index;
 				
 					if (0 < count)
 					{
-						length = 0;
+						index = 0;
 						do 
 						{
-							_DGalsabexAttBEvents_SinkHelper spTempSinkHelper = ((_DGalsabexAttBEvents_SinkHelper)(m_aEventSinkHelpers[length]));
+							_DGalsabexAttBEvents_SinkHelper spTempSinkHelper = ((_DGalsabexAttBEvents_SinkHelper)(m_aEventSinkHelpers[index]));
 							if (spTempSinkHelper.m_ElmevelLogReadedDelegate != null)
 							{
 								// Only the first matching sink is removed, so a delegate added
 								// twice needs two removals.
 								if (spTempSinkHelper.m_ElmevelLogReadedDelegate.Equals(TempDelegate) == true)
 								{
-									m_aEventSinkHelpers.RemoveAt(length);
+									m_aEventSinkHelpers.RemoveAt(index);
 									m_ConnectionPoint.Unadvise(spTempSinkHelper.m_dwCookie);
 								
 									// Count was taken before RemoveAt; when this was the last
@@ -131,9 +111,9 @@ namespace SelnoLin
 									break;
 								}
 							}
-							length++;
+							index++;
 						} 
-						while (length < count);
+						while (index < count);
 					}
 				}
 			}
