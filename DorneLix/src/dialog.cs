@@ -12,12 +12,12 @@ namespace DorneLix
         static BackgroundWorker _bgw;
         static Form _owner;
         static string _message;
-        static bool flg;
+        static bool _backgroundProgressShown;
 
         static dialog()
         {
             _message = "";
-            flg = false;
+            _backgroundProgressShown = false;
         }
 
         public static void show(string inMessage)
@@ -92,9 +92,9 @@ namespace DorneLix
             _pForm.Dispose();
         }
 
-        public static void show_(string inMessage)
+        public static void showBackgroundProgress(string inMessage)
         {
-            flg = true;
+            _backgroundProgressShown = true;
             _message = inMessage;
             // Waits up to four tries, 100 ms apart, for a previous worker to be released; if it is
             // still busy, no dialog is shown.
@@ -134,19 +134,20 @@ namespace DorneLix
                 }
                 e.Cancel = true;
                 _pForm.Close();
-                // Cleared last so close_ knows the form has closed and the worker can be disposed.
-                flg = false;
+                // Cleared last so closeBackgroundProgress knows the form has closed and the worker
+                // can be disposed.
+                _backgroundProgressShown = false;
             }
         }
 
-        public static void close_()
+        public static void closeBackgroundProgress()
         {
             _bgw.CancelAsync();
             // Polls up to 30 times, about 3 seconds; if the flag never clears, _bgw is kept and
-            // later show_ calls will find it busy.
+            // later showBackgroundProgress calls will find it busy.
             for (int i = 0; i < 30; i++)
             {
-                if (!flg)
+                if (!_backgroundProgressShown)
                 {
                     _bgw.Dispose();
                     _bgw = null;

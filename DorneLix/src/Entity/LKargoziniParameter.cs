@@ -11,16 +11,16 @@ namespace DorneLix.Entity
 
         public LKargoziniParameter(IDataReader inDataReader)
         {
-            int id = 0;
-            int.TryParse(inDataReader["mID"].ToString(), out id);
-            mID = id;
+            int number = 0;
+            int.TryParse(inDataReader["mID"].ToString(), out number);
+            mID = number;
             mTitle = inDataReader["mTitle"].ToString();
-            id = 0;
-            int.TryParse(inDataReader["mTax"].ToString(), out id);
-            mTax = id;
-            id = 0;
-            int.TryParse(inDataReader["mInsurance"].ToString(), out id);
-            mInsurance = id;
+            number = 0;
+            int.TryParse(inDataReader["mTax"].ToString(), out number);
+            mTax = number;
+            number = 0;
+            int.TryParse(inDataReader["mInsurance"].ToString(), out number);
+            mInsurance = number;
         }
         public LKargoziniParameter()
         { 

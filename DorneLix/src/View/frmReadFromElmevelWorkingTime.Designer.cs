@@ -70,15 +70,15 @@ namespace DorneLix.View
             this.lblState.Text = "...";
             this.lblState.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // frmRaedFromElmevelWorkingTime
+            // frmReadFromElmevelWorkingTime
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(568, 183);
             this.Controls.Add(this.groupBox1);
-            this.Name = "frmRaedFromElmevelWorkingTime";
+            this.Name = "frmReadFromElmevelWorkingTime";
             this.Text = "خواندن اطلاعات کارکرد کارکنان";
-            this.Shown += new System.EventHandler(this.frmRaedFromElmevelWorkingTime_Shown);
+            this.Shown += new System.EventHandler(this.frmReadFromElmevelWorkingTime_Shown);
             this.groupBox1.ResumeLayout(false);
             this.ResumeLayout(false);
         }

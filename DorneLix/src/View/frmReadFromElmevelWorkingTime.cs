@@ -95,7 +95,7 @@ namespace DorneLix.View
             }
             // Refreshed after every employee is stored and before the salary pass, which relies on
             // those employees.
-            ElmevelEmpolyeeManager.refresh();
+            ElmevelEmployeeManager.refresh();
             elmevelProgressBar1.value = elmevelProgressBar1.maximum;
             lblComment.Text = "";
             this.Refresh();
@@ -124,18 +124,17 @@ namespace DorneLix.View
             lblComment.Text = "";
             this.Refresh();
             System.Threading.Thread.Sleep(800);
-            dialog.show(String.Format("اطلاعات کارکرد با موفقیت ثبت شد", allWorkingTimes.Count), "خواندن اطلاعات کارکرد", ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.INFORMATION);
+            dialog.show("اطلاعات کارکرد با موفقیت ثبت شد", "خواندن اطلاعات کارکرد", ElmevelMessageBoxPro.buttonType.OK, ElmevelMessageBoxPro.iconType.INFORMATION);
             // OK is set even when single rows produced warnings. Only a failed file read or a
             // cancelled dialog ends without it.
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.Close();
             this.Close();
         }
         /// <summary>
         /// The import starts from a timer rather than from this handler, so the window is fully
         /// painted before the blocking work begins, about 100 ms later.
         /// </summary>
-        private void frmRaedFromElmevelWorkingTime_Shown(object sender, EventArgs e)
+        private void frmReadFromElmevelWorkingTime_Shown(object sender, EventArgs e)
         {
             showTimer.Start();
         }
