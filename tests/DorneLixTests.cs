@@ -71,7 +71,7 @@ namespace DorneLix.Tests
             }
             Assert.EndsWith(" operator", Current.dateUser);
 
-            ElmevelEmpolyeeManager.refresh();
+            ElmevelEmployeeManager.refresh();
             using (var desktop = new frmDesktop1())
             {
                 Assert.Equal(Make.CompanyName, desktop.Text);
@@ -142,7 +142,7 @@ namespace DorneLix.Tests
             TestDatabase.StartProgram();
             ElmevelEmployee.insert(new ElmevelEmployee { cardNo = 1 }, Current.database, "");
             ElmevelEmployee.insert(new ElmevelEmployee { cardNo = 2 }, Current.database, "");
-            ElmevelEmpolyeeManager.refresh();
+            ElmevelEmployeeManager.refresh();
             saveForm(new frmZarayeb(), form =>
             {
                 DataGridView grid = Ui.Find<DataGridView>(form, "grid");
@@ -180,7 +180,7 @@ namespace DorneLix.Tests
                 Assert.Equal(new[] { "اطلاعات کارکرد با موفقیت ثبت شد" }, messages.texts());
             }
 
-            Assert.Equal(new[] { "Ali", "Sara" }, ElmevelEmpolyeeManager.employees.Select(e => e.name));
+            Assert.Equal(new[] { "Ali", "Sara" }, ElmevelEmployeeManager.employees.Select(e => e.name));
             List<DorneLixMain> mains;
             LDaoSalaryMain.list(out mains);
             Assert.Equal(new[] { "Karimi", "Rezaei" }, mains.Select(m => m.mFamily));
@@ -203,7 +203,7 @@ namespace DorneLix.Tests
         public void SavingAMonthAgainEditsItsRecordAndRewritesItsLines()
         {
             TestDatabase.StartProgram();
-            LDaoZarayebs.add(new LZarayeb { mCardNo = 3, mBaseSalary = 2000000, mBedoneHoghogh = -5000, mMissionDaily = 40000 });
+            LDaoZarayebs.add(new LZarayeb { mCardNo = 3, mBaseSalary = 2000000, mOverBefore = -5000, mMissionDaily = 40000 });
             var wt = new ElmevelWorkingTime { cardNo = 3, year = 1403, month = 8, overBefore = TimeSpan.FromHours(2), missionDays = 3 };
             Assert.True(LanlaNorLocal.SaveSalaryMainData(wt), LanlaNorLocal.errorMessage);
             wt.missionDays = 1;
@@ -227,8 +227,8 @@ namespace DorneLix.Tests
                 Assert.NotEqual(DialogResult.OK, import(writeFile("101\t1\tAli")));
                 Assert.Equal(new[] { "اشکال در خواندن اطلاعات کارکرد" }, messages.texts());
             }
-            ElmevelEmpolyeeManager.refresh();
-            Assert.Empty(ElmevelEmpolyeeManager.employees);
+            ElmevelEmployeeManager.refresh();
+            Assert.Empty(ElmevelEmployeeManager.employees);
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace DorneLix.Tests
             Current.database = Create();
             Current.userName = "tester";
             Core.ElmevelDatabase.alterDatabase();
-            ElmevelEmpolyeeManager.refresh();
+            ElmevelEmployeeManager.refresh();
         }
     }
 

@@ -16,7 +16,7 @@ namespace DorneLix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            ElmevelLogerCore.Start();
+            ElmevelLoggerCore.Start();
             try
             {
                 // Records the install folder for other tools to find; failure, such as lacking
@@ -36,21 +36,21 @@ namespace DorneLix
                 }
             }
             if (!catalyzer.Check) return;
-            string Lang = "";
-            bool Flag = true;
+            string layoutName = "";
+            bool noPersianLayout = true;
             // Every installed layout is scanned, so if several match, the last matching one
             // becomes current.
-            foreach (InputLanguage l in InputLanguage.InstalledInputLanguages)
+            foreach (InputLanguage language in InputLanguage.InstalledInputLanguages)
             {
-                Lang = l.LayoutName.ToLower();
-                if (Lang.Equals("farsi") || Lang.Equals("fa") || Lang.Equals("persian"))
+                layoutName = language.LayoutName.ToLower();
+                if (layoutName.Equals("farsi") || layoutName.Equals("fa") || layoutName.Equals("persian"))
                 {
-                    InputLanguage.CurrentInputLanguage = l;
-                    Flag = false;
+                    InputLanguage.CurrentInputLanguage = language;
+                    noPersianLayout = false;
                 }
             }
             // Only a warning; the program keeps running without a Persian layout.
-            if (Flag)
+            if (noPersianLayout)
             {
                 MessageBox.Show("زبان فارسی در سیستم شما نصب نشده است\n برای استفاده از این نرم افزار باید زبان فارسی در سیستم شما نصب باشد" ,"هشدار" ,MessageBoxButtons.OK ,MessageBoxIcon.Warning);
             }
@@ -65,12 +65,12 @@ namespace DorneLix
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                     f.Dispose();
-                    ElmevelEmpolyeeManager.refresh();
+                    ElmevelEmployeeManager.refresh();
                     Application.Run(new frmDesktop1());
                 }
                 // Runs after the main window closes or after a cancelled login, so the log is
                 // ended on both paths.
-                ElmevelLogerCore.End();
+                ElmevelLoggerCore.End();
             }
         }
     }

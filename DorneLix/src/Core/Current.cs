@@ -33,12 +33,12 @@ namespace DorneLix.Core
 
         public static void log(object inSender, string inMessage)
         {
-            ElmevelLogerCore.write(string.Format("({0}) [{1}] {2}", inSender, userName, inMessage));
+            ElmevelLoggerCore.write(string.Format("({0}) [{1}] {2}", inSender, userName, inMessage));
         }
 
         public static void logError(object inSender, string inMessage, Exception inError)
         {
-            ElmevelLogerCore.write(string.Format("({0}) [{1}] ERROR {2}: {3}", inSender, userName, inMessage, inError.Message));
+            ElmevelLoggerCore.write(string.Format("({0}) [{1}] ERROR {2}: {3}", inSender, userName, inMessage, inError.Message));
         }
     }
 }

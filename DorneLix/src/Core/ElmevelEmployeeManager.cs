@@ -6,7 +6,7 @@ namespace DorneLix.Core
     /// <summary>
     /// The employees list that the main window shows, read again after each import.
     /// </summary>
-    public static class ElmevelEmpolyeeManager
+    public static class ElmevelEmployeeManager
     {
         public static BindingList<ElmevelEmployee> employees { get; private set; } = new BindingList<ElmevelEmployee>();
 
@@ -15,7 +15,7 @@ namespace DorneLix.Core
             BindingList<ElmevelEmployee> list;
             if (!ElmevelEmployee.list(out list, Current.database))
             {
-                Current.logError(typeof(ElmevelEmpolyeeManager), "refresh", new System.Exception(ElmevelEmployee.errorMessage));
+                Current.logError(typeof(ElmevelEmployeeManager), "refresh", new System.Exception(ElmevelEmployee.errorMessage));
                 return false;
             }
             employees = list;

@@ -7,7 +7,7 @@ namespace DorneLix.Core
     /// The program's log file beside the executable: a line at start, one for each log and one
     /// at the end. Writing never stops the program.
     /// </summary>
-    public static class ElmevelLogerCore
+    public static class ElmevelLoggerCore
     {
         private static readonly string _fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DorneLix.log");
 

@@ -38,7 +38,7 @@ namespace DorneLix.Core
                 mMonth = inWT.month,
                 mShiftDuration = summary.mShiftDuration,
                 mWorkDuration = summary.mWorkDuration,
-                mBedoneHoghogh = summary.mOverBefore,
+                mOverBefore = summary.mOverBefore,
                 mOverTime = summary.mOverTime,
                 mOverHoliday = summary.mOverHoliday,
                 mOverMission = summary.mOverMission,
@@ -95,7 +95,7 @@ namespace DorneLix.Core
             List<IElmevelFishItem> items = new List<IElmevelFishItem>
             {
                 new ElmevelFishItemValue("حقوق پایه", baseSalary, EffectOnSalaryTypes.Posetive, PositionOnSalaryTypes.Karkard, baseSalary != 0),
-                add("اضافه کار قبل از وقت", inMain.mBedoneHoghogh, inZarayeb.mBedoneHoghogh),
+                add("اضافه کار قبل از وقت", inMain.mOverBefore, inZarayeb.mOverBefore),
                 add("اضافه کار", inMain.mOverTime, inZarayeb.mOverTime),
                 add("اضافه کار تعطیل", inMain.mOverHoliday, inZarayeb.mOverHoliday),
                 add("اضافه کار ماموریت", inMain.mOverMission, inZarayeb.mOverMission),
@@ -110,7 +110,7 @@ namespace DorneLix.Core
                 new ElmevelFishItemCalculate("غیبت", inMain.mAbsence, inZarayeb.mAbsence, baseSalary,
                     EffectOnSalaryTypes.Nagetive, PositionOnSalaryTypes.Kosorat, inZarayeb.mAbsence != 0)
             };
-            items.RemoveAll(item => !item.IsExsits);
+            items.RemoveAll(item => !item.IsExists);
 
             inMain.mSumAdd = 0;
             inMain.mSumSub = 0;

@@ -18,9 +18,9 @@ namespace DorneLix.Entity
         public string mWorkDuration { get; set; }
 
         /// <summary>
-        /// اضافه کار قبل از وقت, kept in the column mOverBefore
+        /// اضافه کار قبل از وقت
         /// </summary>
-        public string mBedoneHoghogh { get; set; }
+        public string mOverBefore { get; set; }
         public string mOverTime { get; set; }
         public string mOverHoliday { get; set; }
         public string mOverMission { get; set; }
@@ -52,7 +52,7 @@ namespace DorneLix.Entity
             mMonth = catalyzer.StringToInt(inReader["mMonth"].ToString(), 0);
             mShiftDuration = inReader["mShiftDuration"].ToString();
             mWorkDuration = inReader["mWorkDuration"].ToString();
-            mBedoneHoghogh = inReader["mOverBefore"].ToString();
+            mOverBefore = inReader["mOverBefore"].ToString();
             mOverTime = inReader["mOverTime"].ToString();
             mOverHoliday = inReader["mOverHoliday"].ToString();
             mOverMission = inReader["mOverMission"].ToString();

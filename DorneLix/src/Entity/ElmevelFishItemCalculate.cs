@@ -14,7 +14,7 @@ namespace DorneLix.Entity
             this.Name = inName;
             this.Position = inPosition;
             this.EffectOnSalary = inEffectOnSalaryTypes;
-            this.IsExsits = inIsExists;
+            this.IsExists = inIsExists;
         }
         public ElmevelFishItemCalculate(string inName, string inTimeSpan, decimal inZarib, decimal inSalaryBase, EffectOnSalaryTypes inEffectOnSalaryTypes, PositionOnSalaryTypes inPosition, bool inIsExists) : this(inName,  inEffectOnSalaryTypes, inPosition, inIsExists)
         {
@@ -25,8 +25,8 @@ namespace DorneLix.Entity
                     inTimeSpan = "00:00";
                 }
                 string[] timeParams = inTimeSpan.Split(':');
-                decimal minute = (decimal)(int.Parse(timeParams[0])  * 60);
-                minute += (decimal)int.Parse(timeParams[1]);
+                decimal minute = int.Parse(timeParams[0]) * 60;
+                minute += int.Parse(timeParams[1]);
 
                 decimal perMinute = 0;
                 if (inZarib > 0)
@@ -65,6 +65,6 @@ namespace DorneLix.Entity
 
         public PositionOnSalaryTypes Position { get; private set; }
 
-        public bool IsExsits { get; set; }
+        public bool IsExists { get; set; }
     }
 }

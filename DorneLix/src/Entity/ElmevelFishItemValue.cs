@@ -13,7 +13,7 @@ namespace DorneLix.Entity
 
         public PositionOnSalaryTypes Position { get; private set; }
 
-        public bool IsExsits { get; set; }
+        public bool IsExists { get; set; }
 
         public ElmevelFishItemValue(string inName, decimal inValue, EffectOnSalaryTypes inEffectOnSalary, PositionOnSalaryTypes inPosition) : this(inName, inValue, inEffectOnSalary, inPosition, true)
         {
@@ -25,7 +25,7 @@ namespace DorneLix.Entity
             this.EffectOnSalary = inEffectOnSalary;
             this.Name = inName;
             this.Value = inValue;
-            IsExsits = inIsExists;
+            IsExists = inIsExists;
         }
 
     }

@@ -12,6 +12,6 @@ namespace DorneLix.Entity
         decimal Value { get; }
         EffectOnSalaryTypes EffectOnSalary { get; }
         PositionOnSalaryTypes Position { get; }
-        bool IsExsits { get; set; }
+        bool IsExists { get; set; }
     }
 }

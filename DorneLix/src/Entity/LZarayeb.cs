@@ -15,9 +15,9 @@ namespace DorneLix.Entity
         public int mBaseSalary { get; set; }
 
         /// <summary>
-        /// اضافه کار قبل از وقت, kept in the column mOverBefore
+        /// اضافه کار قبل از وقت
         /// </summary>
-        public int mBedoneHoghogh { get; set; }
+        public int mOverBefore { get; set; }
         public int mOverTime { get; set; }
         public int mOverHoliday { get; set; }
         public int mOverMission { get; set; }
@@ -40,7 +40,7 @@ namespace DorneLix.Entity
             mYear = catalyzer.StringToInt(inReader["mYear"].ToString(), 0);
             mMonth = catalyzer.StringToInt(inReader["mMonth"].ToString(), 0);
             mBaseSalary = catalyzer.StringToInt(inReader["mBaseSalary"].ToString(), 0);
-            mBedoneHoghogh = catalyzer.StringToInt(inReader["mOverBefore"].ToString(), 0);
+            mOverBefore = catalyzer.StringToInt(inReader["mOverBefore"].ToString(), 0);
             mOverTime = catalyzer.StringToInt(inReader["mOverTime"].ToString(), 0);
             mOverHoliday = catalyzer.StringToInt(inReader["mOverHoliday"].ToString(), 0);
             mOverMission = catalyzer.StringToInt(inReader["mOverMission"].ToString(), 0);

@@ -12,14 +12,13 @@ namespace DorneLix.Model
         {
             using (ElmevelDBWorker worker = new ElmevelDBWorker())
             {
-                worker.SqlCommand = string.Format("SELECT * FROM LtblDBSettings");
+                worker.SqlCommand = "SELECT * FROM LtblDBSettings";
                 if (!worker.ExecuteReader())
                 {
                     errorMessage = "(LDaoDBSettings) fail to load data. \n" + worker.errorMessage;
                     outItem = null;
                     return false;
                 }
-                LDBSetting item = new LDBSetting();
                 if (!worker.dataReader.Read())
                 {
                     errorMessage = "(LDaoDBSettings) fail to load data. \n" +

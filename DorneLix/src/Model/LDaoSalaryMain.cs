@@ -45,7 +45,6 @@ namespace DorneLix.Model
                     outItem = null;
                     return false;
                 }
-                DorneLixMain item = new DorneLixMain();
                 if (!worker.dataReader.Read())
                 {
                     errorMessage = "(LDaoSalaryMain) fail to load data. \n" +
@@ -96,7 +95,7 @@ inItem.mYear.ToString() + "," +
 inItem.mMonth.ToString() + ",'" +
 sqlText(inItem.mShiftDuration) + "','" +
 sqlText(inItem.mWorkDuration) + "','" +
-sqlText(inItem.mBedoneHoghogh) + "','" +
+sqlText(inItem.mOverBefore) + "','" +
 sqlText(inItem.mOverTime) + "','" +
 sqlText(inItem.mOverHoliday) + "','" +
 sqlText(inItem.mOverMission) + "','" +
@@ -134,7 +133,7 @@ sqlText(inItem.mComment) + "')";
                     string.Format("mMonth={0},", inItem.mMonth) +
                     string.Format("mShiftDuration='{0}',", sqlText(inItem.mShiftDuration)) +
                     string.Format("mWorkDuration='{0}',", sqlText(inItem.mWorkDuration)) +
-                    string.Format("mOverBefore='{0}',", sqlText(inItem.mBedoneHoghogh)) +
+                    string.Format("mOverBefore='{0}',", sqlText(inItem.mOverBefore)) +
                     string.Format("mOverTime='{0}',", sqlText(inItem.mOverTime)) +
                     string.Format("mOverHoliday='{0}',", sqlText(inItem.mOverHoliday)) +
                     string.Format("mOverMission='{0}',", sqlText(inItem.mOverMission)) +

@@ -42,7 +42,6 @@ namespace DorneLix.Model
                     outItem = null;
                     return false;
                 }
-                LZarayeb item = new LZarayeb();
                 if (!worker.dataReader.Read())
                 {
                     errorMessage = "(LDaoZarayebs) fail to load data. \nItem not found";
@@ -66,7 +65,7 @@ inItem.mCardNo.ToString() + "," +
 inItem.mYear.ToString() + "," +
 inItem.mMonth.ToString() + "," +
 inItem.mBaseSalary.ToString() + "," +
-inItem.mBedoneHoghogh.ToString() + "," +
+inItem.mOverBefore.ToString() + "," +
 inItem.mOverTime.ToString() + "," +
 inItem.mOverHoliday.ToString() + "," +
 inItem.mOverMission.ToString() + "," +
@@ -96,7 +95,7 @@ inItem.mAbsence.ToString() + ")";
                     string.Format("mYear={0},", inItem.mYear) +
                     string.Format("mMonth={0},", inItem.mMonth) +
                     string.Format("mBaseSalary={0},", inItem.mBaseSalary) +
-                    string.Format("mOverBefore={0},", inItem.mBedoneHoghogh) +
+                    string.Format("mOverBefore={0},", inItem.mOverBefore) +
                     string.Format("mOverTime={0},", inItem.mOverTime) +
                     string.Format("mOverHoliday={0},", inItem.mOverHoliday) +
                     string.Format("mOverMission={0},", inItem.mOverMission) +
@@ -123,7 +122,7 @@ inItem.mAbsence.ToString() + ")";
         {
             using (ElmevelDBWorker worker = new ElmevelDBWorker())
             {
-                worker.SqlCommand = string.Format("DELETE FROM LtblZarayeb");
+                worker.SqlCommand = "DELETE FROM LtblZarayeb";
                 if (!worker.ExecuteNonQuery())
                 {
                     errorMessage = "(LDaoZarayebs) fail to edit data. \n" + worker.errorMessage;

@@ -7,7 +7,7 @@ using LanlaNor.Entities;
 namespace DorneLix.View
 {
     /// <summary>
-    /// The main window: the employees list, and a menu entry for each job.
+    /// The main window: the employees list, and a menu entry for each task.
     /// </summary>
     public class frmDesktop1 : Form
     {
@@ -61,7 +61,7 @@ namespace DorneLix.View
         private void fillEmployees()
         {
             lstEmployees.Items.Clear();
-            foreach (ElmevelEmployee employee in ElmevelEmpolyeeManager.employees)
+            foreach (ElmevelEmployee employee in ElmevelEmployeeManager.employees)
                 lstEmployees.Items.Add(new ListViewItem(new[] { employee.cardNo.ToString(), employee.employeeNo.ToString(), employee.name, employee.family }));
         }
     }

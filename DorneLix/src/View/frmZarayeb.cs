@@ -23,7 +23,7 @@ namespace DorneLix.View
             this.ClientSize = new System.Drawing.Size(900, 400);
             List<LZarayeb> stored;
             LDaoZarayebs.list(out stored);
-            foreach (ElmevelEmployee employee in ElmevelEmpolyeeManager.employees)
+            foreach (ElmevelEmployee employee in ElmevelEmployeeManager.employees)
             {
                 LZarayeb row = stored == null ? null : stored.Find(item => item.mCardNo == employee.cardNo);
                 _rows.Add(row ?? new LZarayeb { mCardNo = employee.cardNo });
