@@ -87,10 +87,10 @@ namespace LanlaNor
 
              
             //obtaining the current list of employees from the databsae
-            BindingList<ElmevelEmployee> employeList = null;
-            // The return value is ignored, so if listing fails employeList may be null and the
+            BindingList<ElmevelEmployee> employeeList = null;
+            // The return value is ignored, so if listing fails employeeList may be null and the
             // loop below will throw.
-            ElmevelEmployee.list(out employeList, inElmevelDatabase);
+            ElmevelEmployee.list(out employeeList, inElmevelDatabase);
 
             //foreach employee in list
             foreach (ElmevelEmployee srcEmployee in list)
@@ -99,7 +99,7 @@ namespace LanlaNor
                 // only those employees get inserted.
                 Boolean isNew = true;
                 //check for employee
-                foreach (ElmevelEmployee desEmployee in employeList)
+                foreach (ElmevelEmployee desEmployee in employeeList)
                 {
 
                     // Matching is done on card number alone; name and employee number are not
@@ -115,7 +115,7 @@ namespace LanlaNor
                 if (isNew)
                 {
                     ElmevelEmployee.insert(srcEmployee, inElmevelDatabase, inDateUser);
-                    employeList.Add(srcEmployee);
+                    employeeList.Add(srcEmployee);
                 }
             }
 
